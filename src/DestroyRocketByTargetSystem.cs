@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Entitas;
+
+/// <summary>
+/// Clears rockets' target when it dies; unlaunched rockets are also destroyed.
+/// </summary>
+public sealed class DestroyRocketByTargetSystem : ReactiveSystem<CarEntity> {
+    private readonly IGroup<AbilityEntity> rockets;
+
+    public DestroyRocketByTargetSystem(Contexts contexts, Services services) : base(contexts.car) {
+        this.rockets = contexts.ability.GetGroup(AbilityMatcher.RocketElement);
+    }
+
+    protected override ICollector<CarEntity> GetTrigger(IContext<CarEntity> context) {
+        return context.CreateCollector(CarMatcher.Destroyed);
+    }
+
+    protected override bool Filter(CarEntity entity) {
+        return entity.hasCar && entity.isDestroyed;
+    }
+
+    protected override void Execute(List<CarEntity> entities) {
+        foreach (CarEntity s in entities) {
+            foreach (AbilityEntity d in rockets) {
+                if (d.hasTarget && d.target.value == s) {
+                    d.RemoveTarget();
+                    // Rockets already launched keep flying without a target.
+                    if (!d.hasRocketLaunch)
+                        d.isDestroyed = true;
+                }
+            }
+        }
+    }
+}

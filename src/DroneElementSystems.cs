@@ -1,0 +1,15 @@
+using Entitas.VisualDebugging.Unity;
+using Entitas;
+
+/// <summary>
+/// Order matters: launch adds the duration that targeting and countdown read in the same frame.
+/// </summary>
+public sealed class DroneElementSystems : Feature {
+    public DroneElementSystems(Contexts contexts, Services services) {
+        Add(new DroneLaunchSystem(contexts, services));
+        Add(new DroneTargetSystem(contexts, services));
+        Add(new DroneHideSystem(contexts, services));
+        Add(new ReduceDroneDurationSystem(contexts, services));
+        Add(new TearDownDroneSystem(contexts, services));
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Emitter]
+public sealed class EmitterComponent : IComponent
+{
+    public EmitterType type;
+}

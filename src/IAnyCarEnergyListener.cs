@@ -1,0 +1,9 @@
+using Entitas;
+
+/// <summary>
+/// Receives the energy amount of any car.
+/// </summary>
+public interface IAnyCarEnergyListener
+{
+    void OnAnyCarEnergy(CarEntity entity, float amount);
+}

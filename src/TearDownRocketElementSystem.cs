@@ -1,0 +1,17 @@
+using Entitas;
+
+/// <summary>
+/// On teardown destroys every rocket element.
+/// </summary>
+public sealed class TearDownRocketElementSystem : ITearDownSystem {
+    private readonly IGroup<AbilityEntity> rockets;
+
+    public TearDownRocketElementSystem(Contexts contexts, Services services) {
+        rockets = contexts.ability.GetGroup(AbilityMatcher.RocketElement);
+    }
+
+    public void TearDown() {
+        foreach (AbilityEntity drone in rockets)
+            drone.isDestroyed = true;
+    }
+}
