@@ -1,3 +1,4 @@
+using Entitas;
 using Sirenix.OdinInspector;
 using Spine.Unity;
 using UnityEngine;

@@ -31,4 +31,21 @@ public static class CommonPrefsKeys
     public const string K_APP_PAUSE_TIMESTAMP = "K_APP_PAUSE_TIMESTAMP";
 
     public const string K_APPSFLYER_ID_EVENT_SENT = "K_APPSFLYER_ID_EVENT_SENT";
+
+    /// <summary>
+    /// The player's currencies, rank and settings, loaded at the start and saved by MetaSavingSystem.
+    /// </summary>
+    public const string K_COINS = "K_COINS";
+
+    public const string K_GEMS = "K_GEMS";
+
+    public const string K_RANK = "K_RANK";
+
+    public const string K_SOUNDS = "K_SOUNDS";
+
+    public const string K_MUSIC = "K_MUSIC";
+
+    public const string K_VIBRATION = "K_VIBRATION";
+
+    public const string K_NOTIFICATION = "K_NOTIFICATION";
 }

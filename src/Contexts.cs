@@ -143,4 +143,16 @@ public static class ContextsExtensions {
     public static System.Collections.Generic.HashSet<UiEntity> GetEntitiesWithIntegerDynamicTarget(this UiContext context, IIntegerDynamic value) {
         return ((Entitas.EntityIndex<UiEntity, IIntegerDynamic>)context.GetEntityIndex(Contexts.IntegerDynamicTarget)).GetEntities(value);
     }
+
+    /// <summary>
+    /// Returns the context whose contextInfo has the given name, or null when none has.
+    /// </summary>
+    public static Entitas.IContext GetContextByName(this Contexts contexts, string name) {
+        foreach (var context in contexts.allContexts) {
+            if (context.contextInfo.name == name) {
+                return context;
+            }
+        }
+        return null;
+    }
 }

@@ -37,7 +37,6 @@ public sealed class MultiDestroySystem : MultiReactiveSystem<IDestroyableEntity,
             contexts.stats.CreateCollector(StatsMatcher.Destroyed),
             contexts.league.CreateCollector(LeagueMatcher.Destroyed),
             contexts.proposal.CreateCollector(ProposalMatcher.Destroyed),
-            contexts.time.CreateCollector(TimeMatcher.Destroyed)
         };
     }
 

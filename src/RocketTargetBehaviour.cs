@@ -1,4 +1,5 @@
 using DG.Tweening;
+using Entitas;
 using UnityEngine;
 
 /// <summary>

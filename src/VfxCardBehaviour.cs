@@ -35,6 +35,6 @@ public class VfxCardBehaviour : SerializedMonoBehaviour, IEventListener, IAnyVfx
         if (cardEntity != entity.cardHandler.handler || !cardVfxRoot.ContainsKey(value))
             return;
         
-        entity.AddParent(cardVfxRoot[value]);
+        entity.AddParent(cardVfxRoot[value], false);
     }
 }

@@ -34,6 +34,6 @@ public class VfxChestBehaviour : SerializedMonoBehaviour, IEventListener, IAnyVf
         if (chestEntity != entity.chestHandler.value || !chestVfxRoot.ContainsKey(value))
             return;
         
-        entity.AddParent(chestVfxRoot[value]);
+        entity.AddParent(chestVfxRoot[value], false);
     }
 }

@@ -1,0 +1,83 @@
+// The host's part: loads the stand-in scene (a GameObject with GameController and its Game and UiRoot
+// transforms, and the main Camera), runs the engine's frame loop for the frames it is told and hands the
+// game the player's input between them. Steps, in order:
+//   N                     run N frames
+//   tap:Type.Method[@i]   call the public method that a Button's OnClick would call, on the live views of
+//                         that type (only the i-th one, counted from 0, when @i is given)
+//   key:KeyCode           press a key (the game sees it on the next frame)
+//   focus:true|false      the application gains or loses focus
+//   pause:true|false      the application is paused or resumed
+//   state                 print the game state, the player's currencies and rank
+// Exits with 1 when the game threw an exception.
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        var camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+
+        var root = new GameObject("GameController");
+        var game = new GameObject("Game");
+        game.transform.SetParent(root.transform, false);
+        var uiRoot = new GameObject("UiRoot");
+        uiRoot.transform.SetParent(root.transform, false);
+        var controller = root.AddComponent<GameController>();
+        controller.Game = game.transform;
+        controller.UiRoot = uiRoot.transform;
+
+        int totalFrames = 0;
+        foreach (var step in args.Length > 0 ? args : new[] { "600" })
+        {
+            if (int.TryParse(step, out int frames))
+            {
+                EngineLoop.Run(frames);
+                totalFrames += frames;
+            }
+            else if (step.StartsWith("tap:"))
+                Tap(step.Substring(4));
+            else if (step.StartsWith("key:"))
+                EngineLoop.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), step.Substring(4)));
+            else if (step.StartsWith("focus:"))
+                EngineLoop.ApplicationFocus(bool.Parse(step.Substring(6)));
+            else if (step.StartsWith("pause:"))
+                EngineLoop.ApplicationPause(bool.Parse(step.Substring(6)));
+            else if (step == "state")
+                PrintState();
+            else
+                throw new ArgumentException("unknown step: " + step);
+        }
+
+        Console.WriteLine($"{totalFrames} frames, {EngineLoop.Exceptions.Count} exceptions");
+        return EngineLoop.Exceptions.Count == 0 ? 0 : 1;
+    }
+
+    static void Tap(string target)
+    {
+        int at = target.IndexOf('@');
+        int index = at < 0 ? -1 : int.Parse(target.Substring(at + 1));
+        string typeAndMethod = at < 0 ? target : target.Substring(0, at);
+        int dot = typeAndMethod.LastIndexOf('.');
+        var type = typeof(GameController).Assembly.GetType(typeAndMethod.Substring(0, dot), true);
+        var method = type.GetMethod(typeAndMethod.Substring(dot + 1), BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
+        var views = EngineLoop.Live<Component>().Where(type.IsInstanceOfType).ToList();
+        Console.WriteLine($"tap {typeAndMethod} on {(index < 0 ? views.Count : Math.Min(1, Math.Max(0, views.Count - index)))} of {views.Count} live views");
+        for (int i = 0; i < views.Count; i++)
+        {
+            if (index < 0 || index == i)
+                method.Invoke(views[i], null);
+        }
+    }
+
+    static void PrintState()
+    {
+        var contexts = Contexts.sharedInstance;
+        var meta = contexts.meta;
+        Console.WriteLine($"state: {contexts.game.gameState.state}, coins {meta.coinsEntity.integer.value}, gems {meta.gemsEntity.integer.value}, rank {meta.rankEntity.integer.value}, league {meta.rankEntity.league.value}");
+    }
+}

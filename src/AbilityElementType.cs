@@ -1,0 +1,9 @@
+/// <summary>
+/// Ability element prefabs, the key of AssetPaths.abilityElements.
+/// </summary>
+public enum AbilityElementType
+{
+    ShockBullet,
+    SmartRocket,
+    Spikes
+}

@@ -1,0 +1,21 @@
+/// <summary>
+/// Ability effect prefabs, the key of AssetPaths.abilityVFX.
+/// </summary>
+public enum AbilityVFXType
+{
+    AbsorbingShieldDestroy,
+    CarShadow,
+    HealingShieldDestroy,
+    RocketAimEnemy,
+    RocketAimPlayer,
+    RocketBang,
+    RocketSwarmBang,
+    Shield,
+    ShieldDestroy,
+    ShockHit,
+    SmartRocketTrail,
+    TurboFlame,
+    TurboSlam,
+    TurboSlamTrail,
+    TurboTrail
+}

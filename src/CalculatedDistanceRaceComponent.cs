@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Component of the Location context.
+/// </summary>
+[Location]
+public sealed class CalculatedDistanceRaceComponent : IComponent
+{
+    public float value;
+}

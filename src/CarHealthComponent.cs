@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Component of the Car context.
+/// </summary>
+[Car, Event(EventTarget.Self)]
+public sealed class CarHealthComponent : IComponent
+{
+    public float amount;
+    public float max;
+}

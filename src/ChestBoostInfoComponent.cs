@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Component of the Ui context.
+/// </summary>
+[Ui]
+public sealed class ChestBoostInfoComponent : IComponent
+{
+    public MetaEntity chestEntity;
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Flag component of the Meta context.
+/// </summary>
+[Meta]
+public sealed class ChestBoostPopupForcedComponent : IComponent { }

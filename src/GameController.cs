@@ -1,0 +1,113 @@
+using Entitas;
+using UnityEngine;
+
+/// <summary>
+/// The start, which the engine calls: Awake creates the contexts and services, loads the player's
+/// saved state into the unique meta entities and sets the first game state; Start builds the root
+/// systems and initializes them; each frame runs Execute then Cleanup.
+/// </summary>
+public sealed class GameController : SingletonMonoBehaviour<GameController>
+{
+    /// <summary>
+    /// The parent of the race's objects.
+    /// </summary>
+    public Transform Game;
+
+    /// <summary>
+    /// The parent of popups.
+    /// </summary>
+    public Transform UiRoot;
+
+    Contexts contexts;
+    Services services;
+    Systems systems;
+
+    protected override void Awake()
+    {
+        base.Awake();
+
+        contexts = Contexts.sharedInstance = new Contexts();
+        services = Services.sharedInstance = new Services(contexts);
+
+        LoadPlayerState();
+
+        // A first run starts in the tutorial's state until the tutorial is finished.
+        contexts.game.ReplaceGameState(Data.Tutorial.CurrentTutorial != TutorialStepType.Finish ? Data.Tutorial.State : GameState.HangarMain);
+    }
+
+    void LoadPlayerState()
+    {
+        var prefs = services.PrefsService;
+        var meta = contexts.meta;
+
+        meta.isCoins = true;
+        meta.coinsEntity.AddInteger(prefs.GetInt(CommonPrefsKeys.K_COINS, 0));
+        meta.isGems = true;
+        meta.gemsEntity.AddInteger(prefs.GetInt(CommonPrefsKeys.K_GEMS, 0));
+        meta.isRank = true;
+        meta.rankEntity.AddInteger(prefs.GetInt(CommonPrefsKeys.K_RANK, 0));
+        meta.rankEntity.AddLeague(services.RankService.GetCurrentLeague());
+
+        meta.SetSounds(prefs.GetBool(CommonPrefsKeys.K_SOUNDS, true));
+        meta.SetMusic(prefs.GetBool(CommonPrefsKeys.K_MUSIC, true));
+        meta.SetVibration(prefs.GetBool(CommonPrefsKeys.K_VIBRATION, true));
+        meta.SetNotification(prefs.GetBool(CommonPrefsKeys.K_NOTIFICATION, true));
+        meta.SetChestsGiveInfo(new ChestsGiveInfo());
+
+        contexts.ua.isUaSettings = true;
+    }
+
+    void Start()
+    {
+        systems = new Feature()
+            .Add(new GameStateSystems(contexts, services))
+            .Add(new TutorialSystems(contexts, services))
+            .Add(new HangarShellsSystems(contexts, services))
+            .Add(new HangarSlotSystems(contexts, services))
+            .Add(new GameNotificationSystems(contexts, services))
+            .Add(new GameNotificationHangarSlotCarsSystem(contexts, services))
+            .Add(new ShopSystems(contexts, services))
+            .Add(new CreateBankCellsSystem(contexts, services))
+            .Add(new InitShopButtonsSystem(contexts, services))
+            .Add(new ReduceShopTimeSystem(contexts, services))
+            .Add(new ProposalSystems(contexts, services))
+            .Add(new LocalNotificationSystems(contexts, services))
+            .Add(services.GameService.Plane)
+            .Add(new MetaSavingSystem(contexts, services))
+            .Add(new SoundSystems(contexts, services))
+            .Add(new ViewSystems(contexts, services))
+            .Add(new EventSystems(contexts))
+            .Add(new ScenarioEventSystems(contexts))
+            .Add(new VibrationEventSystems(contexts));
+
+        // The first state was set before these systems existed: switching to it builds its plane
+        // and lets them react to it.
+        services.GameService.SetGameStateWithSwitchPlane(contexts.game.gameState.state);
+
+        systems.Initialize();
+    }
+
+    void Update()
+    {
+        systems.Execute();
+        systems.Cleanup();
+    }
+
+    void OnApplicationFocus(bool hasFocus)
+    {
+        contexts.game.isGameFocus = hasFocus;
+    }
+
+    void OnApplicationPause(bool pauseStatus)
+    {
+        contexts.game.isGamePause = pauseStatus;
+        if (pauseStatus)
+            services.PrefsService.SetLong(CommonPrefsKeys.K_APP_PAUSE_TIMESTAMP, services.TimeService.Timestamp());
+    }
+
+    void OnDestroy()
+    {
+        systems.TearDown();
+        systems.DeactivateReactiveSystems();
+    }
+}

@@ -1,0 +1,8 @@
+public enum RaceResultType
+{
+    FirstPlace,
+    SecondPlace,
+    ThirdPlace,
+    FourthPlace,
+    AllBotsDestroyed
+}

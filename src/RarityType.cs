@@ -1,0 +1,7 @@
+public enum RarityType
+{
+    Common,
+    Rare,
+    Epic,
+    Legendary
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Component of the Ability context.
+/// </summary>
+[Ability, Event(EventTarget.Any)]
+public sealed class RocketSwarmElementComponent : IComponent
+{
+    public RocketSwarmAbilityInfo info;
+}

@@ -1,0 +1,6 @@
+public enum ScreenType
+{
+    Hangar,
+    League,
+    Shop
+}

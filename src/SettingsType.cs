@@ -1,0 +1,7 @@
+public enum SettingsType
+{
+    Sounds,
+    Music,
+    Vibration,
+    Notifications
+}

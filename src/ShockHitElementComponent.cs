@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Component of the Ability context.
+/// </summary>
+[Ability, Event(EventTarget.Any)]
+public sealed class ShockHitElementComponent : IComponent
+{
+    public CarEntity sender;
+    public CarEntity target;
+}

@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Component of the Shop context.
+/// </summary>
+[Shop, Event(EventTarget.Any)]
+public sealed class ShopItemDataComponent : IComponent
+{
+    public BaseShopItemData value;
+}

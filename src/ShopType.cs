@@ -1,0 +1,6 @@
+public enum ShopType
+{
+    Coin,
+    Gem,
+    Chest
+}

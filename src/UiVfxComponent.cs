@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Flag component of the Ui context.
+/// </summary>
+[Ui]
+public sealed class UiVfxComponent : IComponent { }

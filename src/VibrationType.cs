@@ -1,0 +1,6 @@
+public enum VibrationType
+{
+    ImpactLight,
+    ImpactMedium,
+    ImpactHeavy
+}

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// The stand-in scene of the example (GameController with its Game and UiRoot, and the main camera),
+/// run by the engine's frame loop, with saved data of its own. Restart starts the program again on the
+/// same saved data.
+/// </summary>
+public sealed class GameRun : IDisposable
+{
+    readonly string prefsPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid() + ".json");
+
+    public GameRun()
+    {
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", prefsPath);
+        Start();
+    }
+
+    public Contexts Contexts => Contexts.sharedInstance;
+
+    public Services Services => Services.sharedInstance;
+
+    public GameController Controller { get; private set; }
+
+    void Start()
+    {
+        EngineLoop.Reset();
+        var camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        var root = new GameObject("GameController");
+        var game = new GameObject("Game");
+        game.transform.SetParent(root.transform, false);
+        var uiRoot = new GameObject("UiRoot");
+        uiRoot.transform.SetParent(root.transform, false);
+        Controller = root.AddComponent<GameController>();
+        Controller.Game = game.transform;
+        Controller.UiRoot = uiRoot.transform;
+    }
+
+    public void Frames(int count)
+    {
+        EngineLoop.Run(count);
+        Assert.Empty(EngineLoop.Exceptions);
+    }
+
+    public void Restart()
+    {
+        EngineLoop.Reset();
+        Start();
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", null);
+        File.Delete(prefsPath);
+    }
+}
