@@ -90,9 +90,7 @@ public sealed class ResultStateOnFinishSystem : ReactiveSystem<GameEntity>
             MetaEntity meta = metaContext.coinsEntity;
             int currency = currencyService.GetCoinsForPlace(playerEntity.place.value, gameContext.gameMode.value);
             meta.ReplaceInteger(meta.integer.value + currency);
-            // Adds a component and does not replace it, so a second run on the same coins entity
-            // would hit an existing component.
-            meta.AddCurrencyAnalyticsEarn(currency, CurrencyGetActivityType.MatchResult);
+            meta.ReplaceCurrencyAnalyticsEarn(currency, CurrencyGetActivityType.MatchResult);
         }
 
         // Set last, after all rewards have been written.
