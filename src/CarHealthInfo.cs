@@ -2,10 +2,12 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The health bar sprites of a car: the one for bots and the player's own.
+/// A car's health at the start of a race, and its health bar sprites: the one for bots and the
+/// player's own.
 /// </summary>
 [Serializable]
 public class CarHealthInfo {
+    public float max;
     public Sprite defaultBar;
     public Sprite playerBar;
 }

@@ -6,4 +6,9 @@ public sealed class CarsMotionData : ScriptableObject {
     /// The speed at which the world scrolls past the cars.
     /// </summary>
     public float WorldSpeed;
+
+    /// <summary>
+    /// The distance between two cars on the starting grid; the player starts at the back.
+    /// </summary>
+    public float StartInterval;
 }

@@ -33,6 +33,9 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
 
         // A first run starts in the tutorial's state until the tutorial is finished.
         contexts.game.ReplaceGameState(Data.Tutorial.CurrentTutorial != TutorialStepType.Finish ? Data.Tutorial.State : GameState.HangarMain);
+        // A race the game starts in is a default race; a launch from the hangar sets its own mode.
+        if (PlaneSystems.PlaneOf(contexts.game.gameState.state) == GameState.Start)
+            contexts.game.ReplaceGameMode(GameMode.Default);
     }
 
     void LoadPlayerState()

@@ -87,6 +87,10 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new CheckFinishSystem(contexts, services));
                 systems.Add(new CreateEnergyBoostSystem(contexts));
                 systems.Add(new ScenarioSystems(contexts, services));
+                // The race is built after the scenario has set the number of cars.
+                systems.Add(new InitLocationSystem(contexts, services));
+                systems.Add(new InitCarsSystem(contexts, services));
+                systems.Add(new CarsMotionSystem(contexts, services));
                 systems.Add(new SendScenarioTutorialEventSystem(contexts, services));
                 systems.Add(new TurboFinishAwaitSystem(contexts, services));
                 systems.Add(new CarEnergySystems(contexts, services));

@@ -1,0 +1,119 @@
+using System.Collections.Generic;
+using Entitas;
+using UnityEngine;
+
+/// <summary>
+/// Builds the cars of a race, car.carsCount of them: the player's from the active slot at the back
+/// of the grid, and the bots ahead of it, StartInterval apart, with the presets that BotService
+/// gives the player's rank. Each car holds the cards of its shell and slot and keeps a time scale
+/// of 0 until StartGameSystem releases it. The cars and their cards go when the race is torn down.
+/// </summary>
+public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
+{
+    const string PLAYER_NAME = "You";
+
+    readonly CarContext carContext;
+    readonly CardContext cardContext;
+    readonly MetaContext metaContext;
+    readonly BotService botService;
+    readonly IGroup<CarEntity> cars;
+    readonly IGroup<CardEntity> handCards;
+
+    public InitCarsSystem(Contexts contexts, Services services)
+    {
+        carContext = contexts.car;
+        cardContext = contexts.card;
+        metaContext = contexts.meta;
+        botService = services.BotService;
+        cars = contexts.car.GetGroup(CarMatcher.Car);
+        handCards = contexts.card.GetGroup(CardMatcher.AllOf(CardMatcher.Card, CardMatcher.Handler));
+    }
+
+    public void Initialize()
+    {
+        // A first run races before the hangar has saved a slot: its slot gets the default shell.
+        var savedSlots = Data.Shells.SavedSlots;
+        var playerSlot = Data.Shells.ActiveSlotIndex < savedSlots.Count
+            ? savedSlots[Data.Shells.ActiveSlotIndex]
+            : new ShellSlot { shell = Data.Shells.defaultShellData, abilities = new List<string>() };
+
+        var player = CreateCar(Data.Cars.playerCarType, playerSlot, PLAYER_NAME, 0);
+        player.isPlayer = true;
+
+        // Bots race the default shell in the cars that follow the player's, with the nicknames in
+        // turn.
+        var carTypesCount = System.Enum.GetValues(typeof(CarType)).Length;
+        var presets = botService.GeneratePresets(carContext.carsCount.value - 1, metaContext.rankEntity.integer.value);
+        for (int i = 0; i < presets.Length; i++)
+        {
+            var carType = (CarType)(((int)Data.Cars.playerCarType + i + 1) % carTypesCount);
+            var slot = new ShellSlot { shell = Data.Shells.defaultShellData, abilities = new List<string>() };
+            var name = Data.Assets.carNicknames[i % Data.Assets.carNicknames.Length];
+
+            var bot = CreateCar(carType, slot, name, (i + 1) * Data.CarsMotion.StartInterval);
+            bot.AddBot(presets[i].generalData, presets[i].behaviours);
+        }
+    }
+
+    public void TearDown()
+    {
+        foreach (var card in handCards)
+        {
+            card.isDestroyed = true;
+        }
+
+        foreach (var car in cars)
+        {
+            car.isDestroyed = true;
+        }
+    }
+
+    CarEntity CreateCar(CarType type, ShellSlot slot, string name, float startX)
+    {
+        var data = Data.Cars.GetCarData(type);
+
+        var car = carContext.CreateEntity();
+        car.AddName(name);
+        car.AddCarEnergy(0);
+        car.AddCarHealth(data.Health.max, data.Health.max);
+        car.AddRelativePosition(Vector3.right * startX);
+        car.AddPosition(car.relativePosition.value);
+        car.AddTimeScale(0);
+        car.AddParent(GameController.Instance.Game, false);
+        car.AddAsset(Data.Assets.cars[type].cars[GameState.Game]);
+        car.AddCarCards(CreateCards(car, slot));
+        car.AddCar(type, data, slot);
+        return car;
+    }
+
+    /// <summary>
+    /// The shell's own abilities, then the cards put in the slot, one card of a type.
+    /// </summary>
+    Dictionary<CardType, CardEntity> CreateCards(CarEntity car, ShellSlot slot)
+    {
+        var types = new List<CardType>(slot.shell.GetAbilities());
+        foreach (var id in slot.abilities)
+        {
+            types.Add(Data.Cards.GetCardData(id).type);
+        }
+
+        var cards = new Dictionary<CardType, CardEntity>();
+        foreach (var type in types)
+        {
+            if (cards.ContainsKey(type))
+                continue;
+
+            var data = Data.Cards.GetCardData(type);
+            var card = cardContext.CreateEntity();
+            card.AddCard(type);
+            card.AddLevel(data.Level);
+            card.AddEnergy(data.General.energy);
+            // The cards' data gives no cooldown of their own.
+            card.AddCardCooldownMax(0);
+            card.AddHandler(car);
+            cards.Add(type, card);
+        }
+
+        return cards;
+    }
+}
