@@ -12,5 +12,6 @@ public sealed class HangarSlotSystems : Feature
         Add(new SelectedSlotSavingSystem(contexts, services));
         Add(new SlotSelectedDanceSystem(contexts, services));
         Add(new DanceDelayReduceSystem(contexts, services));
+        Add(new CreateSlotCarsSystem(contexts, services));
     }
 }

@@ -101,6 +101,20 @@ public class SlotCarLaunchedBehaviour : MonoBehaviour, IEventListener, IAnyLaunc
         }
     }
 
+    /// <summary>
+    /// The launch button's target: launches a default race with this car's slot when it is the
+    /// selected one, unless touches are blocked (a launch is on its way).
+    /// </summary>
+    public void Launch()
+    {
+        SlotEntity slotEntity = carEntity.slotHandler.handler;
+
+        if (!slotEntity.isSelected || Contexts.sharedInstance.ui.isBlockUserTouch) return;
+
+        Contexts.sharedInstance.game.ReplaceGameMode(GameMode.Default);
+        slotEntity.isLaunched = true;
+    }
+
     public void OnAnyLaunched(SlotEntity entity)
     {
         // Launched is an "Any" event; only the slot of this car may play.
