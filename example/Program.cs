@@ -3,16 +3,20 @@
 // game the player's input between them. Steps, in order:
 //   N                     run N frames
 //   tap:Type.Method[@i]   call the public method that a Button's OnClick would call, on the live views of
-//                         that type (only the i-th one, counted from 0, when @i is given)
+//                         that type (only the i-th one, counted from 0, when @i is given); a Button field
+//                         of the view in place of the method (one that the view wires itself) is clicked
+//                         when it is shown
 //   key:KeyCode           press a key (the game sees it on the next frame)
 //   focus:true|false      the application gains or loses focus
 //   pause:true|false      the application is paused or resumed
-//   state                 print the game state, the player's currencies and rank
+//   state                 print the game state, the player's currencies and rank, and in a race its cars,
+//                         countdown, session and places
 // Exits with 1 when the game threw an exception.
 using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static class Program
 {
@@ -65,13 +69,26 @@ public static class Program
         int dot = typeAndMethod.LastIndexOf('.');
         var type = typeof(GameController).Assembly.GetType(typeAndMethod.Substring(0, dot), true);
         var method = type.GetMethod(typeAndMethod.Substring(dot + 1), BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
+        var button = method == null ? type.GetField(typeAndMethod.Substring(dot + 1), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) : null;
         var views = EngineLoop.Live<Component>().Where(type.IsInstanceOfType).ToList();
         Console.WriteLine($"tap {typeAndMethod} on {(index < 0 ? views.Count : Math.Min(1, Math.Max(0, views.Count - index)))} of {views.Count} live views");
         for (int i = 0; i < views.Count; i++)
         {
-            if (index < 0 || index == i)
+            if (index >= 0 && index != i)
+                continue;
+            if (method != null)
                 method.Invoke(views[i], null);
+            else
+                Click((Button)button.GetValue(views[i]));
         }
+    }
+
+    static void Click(Button button)
+    {
+        if (button.gameObject.activeInHierarchy && button.enabled && button.interactable)
+            button.onClick.Invoke();
+        else
+            Console.WriteLine("the button is not shown");
     }
 
     static void PrintState()
@@ -79,5 +96,20 @@ public static class Program
         var contexts = Contexts.sharedInstance;
         var meta = contexts.meta;
         Console.WriteLine($"state: {contexts.game.gameState.state}, coins {meta.coinsEntity.integer.value}, gems {meta.gemsEntity.integer.value}, rank {meta.rankEntity.integer.value}, league {meta.rankEntity.league.value}");
+        if (PlaneSystems.PlaneOf(contexts.game.gameState.state) == GameState.Start)
+            PrintRace(contexts);
+    }
+
+    static void PrintRace(Contexts contexts)
+    {
+        var game = contexts.game;
+        var cars = contexts.car.GetEntities(CarMatcher.Car);
+        var boosted = cars.FirstOrDefault(car => car.hasEnergyBoost);
+        string clock = game.hasTimeToStartGame ? $"countdown {game.timeToStartGame.value:0.0}"
+            : game.isSession ? (game.sessionEntity.hasTimeRemaining ? $"session {game.sessionEntity.timeRemaining.value:0.0} s left" : "session")
+            : "session over" + (boosted != null ? $", energy boost x{boosted.energyBoost.value}" : "");
+        var places = game.GetEntities(GameMatcher.Place).OrderBy(entity => entity.place.value)
+            .Select(entity => $"{entity.place.value} {entity.name.value}{(entity.isPlayer ? " (player)" : "")}");
+        Console.WriteLine($"race: {cars.Length} cars, {clock}, places: {string.Join(", ", places)}");
     }
 }
