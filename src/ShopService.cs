@@ -26,7 +26,7 @@ public sealed class ShopService : Service
 
     /// <summary>
     /// Answers the purchase request of every item of the product with the store's result; the
-    /// request is cleared, so the item can be bought again.
+    /// request is cleared, so the item can be bought again. A paid currency pack adds its amount.
     /// </summary>
     public void PurchaseProduct(string productId)
     {
@@ -38,6 +38,12 @@ public sealed class ShopService : Service
 
             item.isPurchaseRequested = false;
             item.ReplacePurchaseResult(result);
+
+            if (result == PurchaseResultComponent.Type.Success && item.hasShopItemData && item.shopItemData.value is ShopCurrencyData currencyData)
+            {
+                MetaEntity currencyEntity = currencyData.currencyType == CurrencyType.Coin ? contexts.meta.coinsEntity : contexts.meta.gemsEntity;
+                currencyEntity.ReplaceInteger(currencyEntity.integer.value + currencyData.currencyAmount);
+            }
         }
     }
 }
