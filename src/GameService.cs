@@ -49,6 +49,20 @@ public sealed class GameService : Service
             var oldScreen = uiContext.screenEntity;
             oldScreen.RemoveScreen();
             oldScreen.isDestroyed = true;
+
+            // The elements it handles (the shop's tab buttons and cells) go with it: a screen made
+            // again makes its own.
+            foreach (var element in uiContext.GetEntities(UiMatcher.UiHandler))
+            {
+                if (element.uiHandler.handler == oldScreen)
+                    element.isDestroyed = true;
+            }
+
+            foreach (var cell in contexts.shop.GetEntities(ShopMatcher.UiHandler))
+            {
+                if (cell.uiHandler.handler == oldScreen)
+                    cell.isDestroyed = true;
+            }
         }
 
         var screen = uiContext.CreateEntity();

@@ -77,6 +77,28 @@ public class ShopTests : IDisposable
     }
 
     [Fact]
+    public void APaidPurchaseOfAShopOpenedAgainShowsItsPriceAndAddsThePack()
+    {
+        using var run = StartInTheShop();
+        string productId = run.Contexts.shop.GetEntities(ShopMatcher.ShopItemId).First().shopItemId.value;
+        ShopItemsRepository.productPrices[productId] = "$0.99";
+        ShopItemsRepository.paysPurchases = true;
+
+        // The shop opened again has fresh cells only, which take the store's price.
+        run.Services.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
+        OpenShop(run);
+        Assert.Equal(1 + Data.ShopData.shopItems.coinsData.Length, run.Contexts.shop.GetEntities(ShopMatcher.BankCell).Length);
+        Assert.Equal(Data.ShopData.buttonsOrder.Length, run.Contexts.ui.GetEntities(UiMatcher.ShopButton).Length);
+        var cell = run.Contexts.shop.GetEntities(ShopMatcher.ShopItemId).Single(c => c.shopItemId.value == productId);
+        Assert.Equal("$0.99", ViewOf<ShopCurrencyCellBehaviour>(cell).GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
+
+        ViewOf<ShopCurrencyCellBehaviour>(cell).Purchase();
+        run.Frames(1);
+        Assert.Equal(PurchaseResultComponent.Type.Success, cell.purchaseResult.value);
+        Assert.Equal(((ShopCurrencyData)cell.shopItemData.value).currencyAmount, Coins(run));
+    }
+
+    [Fact]
     public void TheFreeChestShowsFromItsRankAndOpensOnceInTheShop()
     {
         using var run = StartInTheShop();
