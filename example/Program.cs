@@ -79,5 +79,12 @@ public static class Program
         var contexts = Contexts.sharedInstance;
         var meta = contexts.meta;
         Console.WriteLine($"state: {contexts.game.gameState.state}, coins {meta.coinsEntity.integer.value}, gems {meta.gemsEntity.integer.value}, rank {meta.rankEntity.integer.value}, league {meta.rankEntity.league.value}");
+        foreach (var cell in contexts.shop.GetEntities(ShopMatcher.BankCell))
+        {
+            if (cell.hasTimeRemaining)
+                Console.WriteLine($"shop: {cell.shopItemData.value.GetType().Name} timer {cell.timeRemaining.value:0.0} s");
+            if (cell.hasPurchaseResult)
+                Console.WriteLine($"shop: {((ShopCurrencyData)cell.shopItemData.value).shopItemId} purchase {cell.purchaseResult.value}");
+        }
     }
 }
