@@ -1,14 +1,8 @@
 /// <summary>
-/// Rewarded video ads. No ad network is reached from here: there is no video until a test's own call
-/// sets isVideoAvailable.
+/// Rewarded video ads, through the ads SDK.
 /// </summary>
 public sealed class AdsService : Service
 {
-    /// <summary>
-    /// Test-only: whether a video can be shown, and is then watched to its end; off by default.
-    /// </summary>
-    public static bool isVideoAvailable;
-
     private readonly UiContext uiContext;
 
     public AdsService(Contexts contexts) : base(contexts)
@@ -22,7 +16,7 @@ public sealed class AdsService : Service
     public void ShowRewardedVideo(MetaEntity requester)
     {
         requester.isAdsRequested = false;
-        requester.ReplaceAdsResult(isVideoAvailable ? AdsResultComponent.Type.Watched : AdsResultComponent.Type.NotAvailable);
+        requester.ReplaceAdsResult(RewardedVideoAds.Show() ? AdsResultComponent.Type.Watched : AdsResultComponent.Type.NotAvailable);
     }
 
     public void ShowNoVideoAvailablePopup()

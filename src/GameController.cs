@@ -107,6 +107,10 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
 
     void OnDestroy()
     {
+        // Destroyed before its first frame, it has built no systems.
+        if (systems == null)
+            return;
+
         systems.TearDown();
         systems.DeactivateReactiveSystems();
     }

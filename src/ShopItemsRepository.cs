@@ -1,8 +1,5 @@
-using System.Collections.Generic;
-
 /// <summary>
-/// Prices and purchases of the store's products. No store is reached from here: it lists no product
-/// and charges nobody until a test's own call sets productPrices and paysPurchases.
+/// Prices and purchases of the store's products, through the store's billing.
 /// </summary>
 public sealed class ShopItemsRepository
 {
@@ -14,22 +11,11 @@ public sealed class ShopItemsRepository
     }
 
     /// <summary>
-    /// Test-only: the price text of each product the store has delivered, by product id; empty by
-    /// default.
-    /// </summary>
-    public static readonly Dictionary<string, string> productPrices = new Dictionary<string, string>();
-
-    /// <summary>
-    /// Test-only: whether a purchase is paid; off by default, so every purchase fails.
-    /// </summary>
-    public static bool paysPurchases;
-
-    /// <summary>
     /// A product the store has not delivered yet is still loading and has no price.
     /// </summary>
     public ProductState TryGetProductPrice(string productId, out string price)
     {
-        return productPrices.TryGetValue(productId, out price) ? ProductState.Available : ProductState.Loading;
+        return BillingStore.TryGetPrice(productId, out price) ? ProductState.Available : ProductState.Loading;
     }
 
     /// <summary>
@@ -37,9 +23,9 @@ public sealed class ShopItemsRepository
     /// </summary>
     public PurchaseResultComponent.Type Purchase(string productId)
     {
-        if (!paysPurchases)
+        if (!BillingStore.Purchase(productId))
             return PurchaseResultComponent.Type.Fail;
 
-        return productPrices.ContainsKey(productId) ? PurchaseResultComponent.Type.Success : PurchaseResultComponent.Type.ProductNotLoaded;
+        return BillingStore.TryGetPrice(productId, out _) ? PurchaseResultComponent.Type.Success : PurchaseResultComponent.Type.ProductNotLoaded;
     }
 }

@@ -81,8 +81,8 @@ public class ShopTests : IDisposable
     {
         using var run = StartInTheShop();
         string productId = run.Contexts.shop.GetEntities(ShopMatcher.ShopItemId).First().shopItemId.value;
-        ShopItemsRepository.productPrices[productId] = "$0.99";
-        ShopItemsRepository.paysPurchases = true;
+        BillingStore.productPrices[productId] = "$0.99";
+        BillingStore.paysPurchases = true;
 
         // The shop opened again has fresh cells only, which take the store's price.
         run.Services.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
@@ -126,7 +126,7 @@ public class ShopTests : IDisposable
 
     public void Dispose()
     {
-        ShopItemsRepository.productPrices.Clear();
-        ShopItemsRepository.paysPurchases = false;
+        BillingStore.productPrices.Clear();
+        BillingStore.paysPurchases = false;
     }
 }
