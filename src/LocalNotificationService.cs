@@ -2,9 +2,9 @@ using Entitas;
 using UnityEngine;
 
 /// <summary>
-/// Schedules the local reminders through LLNotificationManager while notifications are on: a
-/// come-back reminder a day after the last visit, and a reminder when the chest being unlocked is
-/// ready.
+/// Schedules the local reminders through LLNotificationManager while the player's Notification
+/// setting is on: a come-back reminder a day after the last visit, and a reminder when the chest
+/// being unlocked is ready.
 /// </summary>
 public sealed class LocalNotificationService : Service
 {
@@ -12,24 +12,23 @@ public sealed class LocalNotificationService : Service
     private const int CHEST_NOTIFICATION_ID = 2;
     private const long DEFAULT_NOTIFICATION_DELAY = 24 * 60 * 60;
 
+    private readonly MetaContext metaContext;
     private readonly IGroup<MetaEntity> unlockingChests;
-    private bool isEnabled;
 
     public LocalNotificationService(Contexts contexts) : base(contexts)
     {
+        metaContext = contexts.meta;
         unlockingChests = contexts.meta.GetGroup(MetaMatcher.AllOf(MetaMatcher.OpeningChest, MetaMatcher.TimeRemaining));
     }
 
     public void EnableNotifications()
     {
-        isEnabled = true;
         UpdateDefaultNotifications();
         UpdateNotification(LocalNotificationType.Chest);
     }
 
     public void DisableNotifications()
     {
-        isEnabled = false;
         LLNotificationManager.CancelAllNotifications();
     }
 
@@ -38,7 +37,7 @@ public sealed class LocalNotificationService : Service
     /// </summary>
     public void UpdateDefaultNotifications()
     {
-        if (!isEnabled)
+        if (!metaContext.notification.isSelected)
             return;
 
         LLNotificationManager.CancelNotification(DEFAULT_NOTIFICATION_ID);
@@ -51,7 +50,7 @@ public sealed class LocalNotificationService : Service
     /// </summary>
     public void UpdateNotification(LocalNotificationType type)
     {
-        if (!isEnabled)
+        if (!metaContext.notification.isSelected)
             return;
 
         switch (type)

@@ -20,6 +20,17 @@ public sealed class GameRun : IDisposable
         Start();
     }
 
+    /// <summary>
+    /// Starts on saved data of its own that already holds these ints, by their PlayerPrefs keys.
+    /// </summary>
+    public GameRun(params (string key, int value)[] savedInts)
+    {
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", prefsPath);
+        foreach (var (key, value) in savedInts)
+            PlayerPrefs.SetInt(key, value);
+        Start();
+    }
+
     public Contexts Contexts => Contexts.sharedInstance;
 
     public Services Services => Services.sharedInstance;
