@@ -1,0 +1,83 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class LeagueTests
+{
+    // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
+    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
+    const int TUTORIAL_FINISHED_STEP = 4;
+
+    static LeagueLink Link(int actualValue) =>
+        Data.Rank.leagueChain.SelectMany(league => league.links).Single(link => link.actualValue == actualValue);
+
+    // The claim button of the link's reward view on the league screen.
+    static T RewardView<T>(GameRun run, int actualValue) where T : Component =>
+        run.Contexts.league.GetEntities(LeagueMatcher.LeagueReward)
+            .Single(entity => entity.leagueReward.link.actualValue == actualValue)
+            .view.value.Transform.gameObject.GetComponent<T>();
+
+    [Fact]
+    public void AReachedCoinsLinkIsClaimedOnceOnTheLeagueScreenAndStaysClaimed()
+    {
+        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP), (CommonPrefsKeys.K_RANK, 60));
+        run.Frames(1);
+        Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
+        Assert.Equal(1, Data.Rank.GetAchievedNotClaimedRewardsCount());
+
+        run.Services.GameService.SetGameStateWithSwitchPlane(GameState.League);
+        run.Frames(2);
+        var reached = RewardView<LeagueLinkRewardButtonCoinsBehaviour>(run, 50);
+        reached.ClaimButtonPressed();
+        Assert.Single(run.Contexts.analytics.GetEntities(AnalyticsMatcher.FirebaseEvent), e => e.firebaseEvent.name == "milestone_button");
+        run.Frames(1);
+        reached.ClaimButtonPressed();
+        run.Frames(1);
+
+        Assert.Equal(100, run.Contexts.meta.coinsEntity.integer.value);
+        Assert.True(Link(50).IsClaimed);
+        Assert.Equal(0, Data.Rank.GetAchievedNotClaimedRewardsCount());
+        // The claim buttons show only on a link reached and not claimed.
+        Assert.False(reached.transform.GetChild(0).gameObject.activeSelf);
+        Assert.False(RewardView<LeagueLinkRewardButtonCoinsBehaviour>(run, 500).transform.GetChild(0).gameObject.activeSelf);
+
+        run.Services.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
+        run.Frames(1);
+        Assert.Empty(run.Contexts.league.GetEntities(LeagueMatcher.LeagueReward));
+        Assert.Empty(EngineLoop.Live<LeagueLinkRewardButtonBaseBehaviour>());
+
+        run.Restart();
+        run.Frames(1);
+        Assert.Equal(100, run.Contexts.meta.coinsEntity.integer.value);
+        Assert.True(Link(50).IsClaimed);
+    }
+
+    [Fact]
+    public void EachRewardKindGivesItsRewardAndMarksItsLinkClaimed()
+    {
+        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP), (CommonPrefsKeys.K_RANK, 320));
+        run.Frames(1);
+        run.Services.GameService.SetGameStateWithSwitchPlane(GameState.League);
+        run.Frames(2);
+
+        RewardView<LeagueLinkRewardButtonGemsBehaviour>(run, 200).ClaimButtonPressed();
+        Assert.Equal(10, run.Contexts.meta.gemsEntity.integer.value);
+
+        RewardView<LeagueLinkRewardButtonCardsBehaviour>(run, 250).ClaimButtonPressed();
+        Assert.True(Data.Cards.GetCardData(CardType.Mine).IsUnlockedByLeague);
+        Assert.True(Data.Cards.GetCardData(CardType.Drone).IsUnlockedByLeague);
+        Assert.Single(run.Contexts.ui.GetEntities(UiMatcher.Popup));
+
+        RewardView<LeagueLinkRewardButtonCarsBehaviour>(run, 300).ClaimButtonPressed();
+        Assert.True(Data.Cars.GetCarData(CarType.Hummer).IsUnlockedByLeague);
+
+        // The chest opens on the league screen, which stays.
+        RewardView<LeagueLinkRewardButtonChestBehaviour>(run, 100).ClaimButtonPressed();
+        Assert.Single(run.Contexts.meta.GetEntities(MetaMatcher.ChestContent));
+        Assert.True(run.Contexts.meta.coinsEntity.integer.value > 0);
+        run.Frames(1);
+        Assert.Equal(GameState.League, run.Contexts.game.gameState.state);
+
+        Assert.All(new[] { 100, 200, 250, 300 }, value => Assert.True(Link(value).IsClaimed));
+    }
+}
