@@ -79,5 +79,7 @@ public static class Program
         var contexts = Contexts.sharedInstance;
         var meta = contexts.meta;
         Console.WriteLine($"state: {contexts.game.gameState.state}, coins {meta.coinsEntity.integer.value}, gems {meta.gemsEntity.integer.value}, rank {meta.rankEntity.integer.value}, league {meta.rankEntity.league.value}");
+        // The league badge: the rewards reached and not claimed, as GameNotificationLeagueSystem counts them.
+        Console.WriteLine($"league badge {Data.Rank.GetAchievedNotClaimedRewardsCount()}");
     }
 }

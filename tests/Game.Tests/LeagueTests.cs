@@ -25,9 +25,14 @@ public class LeagueTests
         Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
         Assert.Equal(1, Data.Rank.GetAchievedNotClaimedRewardsCount());
 
-        run.Services.GameService.SetGameStateWithSwitchPlane(GameState.League);
+        // The hangar's league button, then on the league screen its back button.
+        EngineLoop.Live<GameStateButtonBehaviour>().Single().SetGameState();
         run.Frames(2);
+        // A reward's claim button (its first child) shows only on a link reached and not claimed.
         var reached = RewardView<LeagueLinkRewardButtonCoinsBehaviour>(run, 50);
+        var notReached = RewardView<LeagueLinkRewardButtonCoinsBehaviour>(run, 500);
+        Assert.True(reached.transform.GetChild(0).gameObject.activeSelf);
+        Assert.False(notReached.transform.GetChild(0).gameObject.activeSelf);
         reached.ClaimButtonPressed();
         Assert.Single(run.Contexts.analytics.GetEntities(AnalyticsMatcher.FirebaseEvent), e => e.firebaseEvent.name == "milestone_button");
         run.Frames(1);
@@ -37,12 +42,11 @@ public class LeagueTests
         Assert.Equal(100, run.Contexts.meta.coinsEntity.integer.value);
         Assert.True(Link(50).IsClaimed);
         Assert.Equal(0, Data.Rank.GetAchievedNotClaimedRewardsCount());
-        // The claim buttons show only on a link reached and not claimed.
         Assert.False(reached.transform.GetChild(0).gameObject.activeSelf);
-        Assert.False(RewardView<LeagueLinkRewardButtonCoinsBehaviour>(run, 500).transform.GetChild(0).gameObject.activeSelf);
 
-        run.Services.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
+        EngineLoop.Live<GameStateButtonBehaviour>().Single().SetGameState();
         run.Frames(1);
+        Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
         Assert.Empty(run.Contexts.league.GetEntities(LeagueMatcher.LeagueReward));
         Assert.Empty(EngineLoop.Live<LeagueLinkRewardButtonBaseBehaviour>());
 
