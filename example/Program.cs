@@ -86,5 +86,7 @@ public static class Program
             if (cell.hasPurchaseResult)
                 Console.WriteLine($"shop: {((ShopCurrencyData)cell.shopItemData.value).shopItemId} purchase {cell.purchaseResult.value}");
         }
+        // The league badge: the rewards reached and not claimed, as GameNotificationLeagueSystem counts them.
+        Console.WriteLine($"league badge {Data.Rank.GetAchievedNotClaimedRewardsCount()}");
     }
 }
