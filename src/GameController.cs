@@ -76,6 +76,18 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new MetaSavingSystem(contexts, services))
             .Add(new SoundSystems(contexts, services))
             .Add(new ViewSystems(contexts, services))
+            // The hangar's cards live as long as its slots and shells, whose creation they react
+            // to; they come after the views, which the scroll filter and the slot sort need.
+            .Add(new InitScrollCardsSystem(contexts, services))
+            .Add(new InitScrollShellCardsSystem(contexts, services))
+            .Add(new InitSlotCardsSystem(contexts, services))
+            .Add(new InitSlotShellCardsSystem(contexts, services))
+            .Add(new FilterScrollCardSystem(contexts, services))
+            .Add(new FillEmptyCardSystem(contexts, services))
+            .Add(new ScrollCandidateCardsSystem(contexts, services))
+            .Add(new RemoveCandidateCardsSystem(contexts, services))
+            .Add(new RemoveSelectedCardSystem(contexts, services))
+            .Add(new SortSlotCardSystem(contexts, services))
             .Add(new EventSystems(contexts))
             .Add(new ScenarioEventSystems(contexts))
             .Add(new VibrationEventSystems(contexts));

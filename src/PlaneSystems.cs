@@ -2,8 +2,8 @@ using Entitas;
 
 /// <summary>
 /// The systems of the plane that the game state belongs to: the race (Start, Game, Result) or a
-/// hangar screen with systems of its own. GameService switches the plane before it sets the state,
-/// so the new plane's systems see the change; leaving a plane tears its systems down.
+/// screen with systems of its own (League). GameService switches the plane before it sets the
+/// state, so the new plane's systems see the change; leaving a plane tears its systems down.
 /// </summary>
 public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSystem
 {
@@ -29,7 +29,6 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
             case GameState.Game:
             case GameState.Result:
                 return GameState.Start;
-            case GameState.HangarCards:
             case GameState.League:
                 return state;
             default:
@@ -127,18 +126,6 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new CheckDestroyAbilityHandlerSoundsSystem(contexts, services));
                 systems.Add(new CheckDestroyCarHandlerSoundsSystem(contexts, services));
                 systems.Add(new DestroyGameSoundsSystem(contexts, services));
-                break;
-            case GameState.HangarCards:
-                systems.Add(new InitScrollCardsSystem(contexts, services));
-                systems.Add(new InitScrollShellCardsSystem(contexts, services));
-                systems.Add(new InitSlotCardsSystem(contexts, services));
-                systems.Add(new InitSlotShellCardsSystem(contexts, services));
-                systems.Add(new FilterScrollCardSystem(contexts, services));
-                systems.Add(new FillEmptyCardSystem(contexts, services));
-                systems.Add(new ScrollCandidateCardsSystem(contexts, services));
-                systems.Add(new RemoveCandidateCardsSystem(contexts, services));
-                systems.Add(new RemoveSelectedCardSystem(contexts, services));
-                systems.Add(new SortSlotCardSystem(contexts, services));
                 break;
             case GameState.League:
                 systems.Add(new LeagueSystems(contexts, services));
