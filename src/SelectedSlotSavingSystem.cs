@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 using Entitas;
@@ -6,7 +7,11 @@ using Entitas;
 /// Saves the selected slot's shell and abilities and remembers it as active.
 /// </summary>
 public sealed class SelectedSlotSavingSystem : ReactiveSystem<SlotEntity> {
-    public SelectedSlotSavingSystem(Contexts contexts, Services services) : base(contexts.slot) { }
+    private readonly IGroup<SlotEntity> slots;
+
+    public SelectedSlotSavingSystem(Contexts contexts, Services services) : base(contexts.slot) {
+        slots = contexts.slot.GetGroup(SlotMatcher.Slot);
+    }
 
     protected override ICollector<SlotEntity> GetTrigger(IContext<SlotEntity> context) {
         return context.CreateCollector(SlotMatcher.AllOf(SlotMatcher.Slot, SlotMatcher.Selected));
@@ -27,8 +32,12 @@ public sealed class SelectedSlotSavingSystem : ReactiveSystem<SlotEntity> {
 
             var savedSlots = Data.Shells.SavedSlots;
 
-            // An index past the end appends, so indices must grow by one at a time to stay
-            // aligned.
+            // The slots before it that were never saved are saved as they are, so an index past
+            // the end appends at its own index.
+            while (savedSlots.Count < slotEntity.slot.index) {
+                savedSlots.Add(Array.Find(slots.GetEntities(), s => s.slot.index == savedSlots.Count).slot.slot);
+            }
+
             if (slotEntity.slot.index < savedSlots.Count) {
                 savedSlots[slotEntity.slot.index] = slot;
             } else {
