@@ -7,11 +7,13 @@
 //   key:KeyCode           press a key (the game sees it on the next frame)
 //   focus:true|false      the application gains or loses focus
 //   pause:true|false      the application is paused or resumed
-//   state                 print the game state, the player's currencies and rank
+//   state                 print the game state, the player's currencies and rank, the selected hangar slot
+//                         and the player's cards
 // Exits with 1 when the game threw an exception.
 using System;
 using System.Linq;
 using System.Reflection;
+using Entitas.Unity;
 using UnityEngine;
 
 public static class Program
@@ -79,5 +81,15 @@ public static class Program
         var contexts = Contexts.sharedInstance;
         var meta = contexts.meta;
         Console.WriteLine($"state: {contexts.game.gameState.state}, coins {meta.coinsEntity.integer.value}, gems {meta.gemsEntity.integer.value}, rank {meta.rankEntity.integer.value}, league {meta.rankEntity.league.value}");
+
+        // The hangar: the selected slot's shell and cards, and the player's cards by their view's tap index.
+        var slot = contexts.slot.selectedEntity;
+        if (slot != null && slot.slot.slot != null)
+            Console.WriteLine($"slot {slot.slot.index}: {slot.slot.slot.shell.id}, cards [{string.Join(", ", slot.slot.slot.abilities)}]");
+        var cards = EngineLoop.Live<HangarCardButtonBehaviour>()
+            .Select((view, i) => (i, card: (CardEntity)view.gameObject.GetEntityLink().entity))
+            .Where(view => view.card.level.value > 0)
+            .Select(view => $"@{view.i} {view.card.card.type} lvl {view.card.level.value} {view.card.quantity.value}/{view.card.quantity.maxValue}");
+        Console.WriteLine("cards: " + string.Join(", ", cards));
     }
 }
