@@ -26,7 +26,7 @@ public class LeagueTests
         Assert.Equal(1, Data.Rank.GetAchievedNotClaimedRewardsCount());
 
         // The hangar's league button, then on the league screen its back button.
-        EngineLoop.Live<GameStateButtonBehaviour>().Single().SetGameState();
+        EngineLoop.Live<HangarNavigationBehaviour>().Single().OpenLeague();
         run.Frames(2);
         // A reward's claim button (its first child) shows only on a link reached and not claimed.
         var reached = RewardView<LeagueLinkRewardButtonCoinsBehaviour>(run, 50);
@@ -44,7 +44,7 @@ public class LeagueTests
         Assert.Equal(0, Data.Rank.GetAchievedNotClaimedRewardsCount());
         Assert.False(reached.transform.GetChild(0).gameObject.activeSelf);
 
-        EngineLoop.Live<GameStateButtonBehaviour>().Single().SetGameState();
+        EngineLoop.Live<HangarNavigationBehaviour>().Single().OpenMain();
         run.Frames(1);
         Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
         Assert.Empty(run.Contexts.league.GetEntities(LeagueMatcher.LeagueReward));
