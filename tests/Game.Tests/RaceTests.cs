@@ -11,7 +11,6 @@ public class RaceTests
     static GameRun StartInHangar(int rank)
     {
         var run = new GameRun();
-        run.Frames(1);
         while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
             _ = Data.Tutorial.NextTutorial;
         run.Services.PrefsService.SetInt(CommonPrefsKeys.K_RANK, rank);
