@@ -95,11 +95,11 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new ScenarioEventSystems(contexts))
             .Add(new VibrationEventSystems(contexts));
 
-        // The first state was set before these systems existed: switching to it builds its plane
-        // and lets them react to it.
-        services.GameService.SetGameStateWithSwitchPlane(contexts.game.gameState.state);
-
         systems.Initialize();
+
+        // The first state was set before these systems existed: switching to it builds its plane,
+        // initialized after the root systems (the tutorial among them), and lets them react to it.
+        services.GameService.SetGameStateWithSwitchPlane(contexts.game.gameState.state);
     }
 
     void Update()
