@@ -26,5 +26,6 @@ public sealed class AbilityElementSystems : Feature
         // within each execute.
         Add(new ReduceElementTimeSystem(contexts, services));
         Add(new ReduceBlinkTimeSystem(contexts, services));
+        Add(new ReduceAbilityPreparationTimeSystem(contexts, services));
     }
 }

@@ -36,6 +36,18 @@ public sealed class CardsData : SerializedScriptableObject {
         return abilities[type];
     }
 
+    /// <summary>
+    /// The Cooldown stat of the card type's ability at the level (from 1), as its card shows it; 0
+    /// for a card whose stats have none.
+    /// </summary>
+    public float GetCardCooldown(CardType type, int level) {
+        if (!abilities.TryGetValue(type, out var abilityData))
+            return 0;
+
+        var cooldown = abilityData.featureInfos.Find(info => info.type == CardFeatureType.Cooldown);
+        return cooldown != null ? cooldown.values[level - 1].value : 0;
+    }
+
     public CardFeatureData GetCardFeatureData(CardFeatureType type) {
         return features[type];
     }

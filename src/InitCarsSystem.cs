@@ -108,8 +108,7 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
             card.AddCard(type);
             card.AddLevel(data.Level);
             card.AddEnergy(data.General.energy);
-            // The cards' data gives no cooldown of their own.
-            card.AddCardCooldownMax(0);
+            card.AddCardCooldownMax(Data.Cards.GetCardCooldown(type, data.Level));
             card.AddHandler(car);
             cards.Add(type, card);
         }
