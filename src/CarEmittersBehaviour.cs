@@ -36,7 +36,8 @@ public class CarEmittersBehaviour : SerializedMonoBehaviour, IEventListener, ICa
 
     public void OnAnyCard(CardEntity card, CardType type)
     {
-        CarEntity handler = card.handler.value;
+        // A card of the hangar's screens has no handler: it is no car's.
+        CarEntity handler = card.hasHandler ? card.handler.value : null;
 
         if (carEntity != handler || type == CardType.None)
         {

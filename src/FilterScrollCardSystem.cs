@@ -26,14 +26,15 @@ public sealed class FilterScrollCardSystem : ReactiveSystem<CardEntity>
 
     protected override bool Filter(CardEntity entity)
     {
-        // Only plain scroll cards pass: cards owned by a shell, slot or popup carry a handler and
-        // are skipped.
+        // Only plain scroll cards pass: cards owned by a shell, slot, popup or a race's car carry a
+        // handler and are skipped.
         return entity.hasCard &&
                entity.hasView &&
                entity.hasLevel &&
                !entity.hasShellHandler &&
                !entity.hasSlotHandler &&
-               !entity.hasUiHandler;
+               !entity.hasUiHandler &&
+               !entity.hasHandler;
     }
 
     protected override void Execute(List<CardEntity> entities)

@@ -39,6 +39,11 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
 
         var player = CreateCar(Data.Cars.playerCarType, playerSlot, PLAYER_NAME, 0);
         player.isPlayer = true;
+        // The player's cards show in the race's card deck, where a tap uses them.
+        foreach (var card in player.carCards.value.Values)
+        {
+            card.AddAsset(Data.Assets.screens[ScreenType.Game].elements[ScreenElementType.Card]);
+        }
 
         // Bots race the default shell in the cars that follow the player's, with the nicknames in
         // turn.

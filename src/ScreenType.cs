@@ -2,5 +2,6 @@ public enum ScreenType
 {
     Hangar,
     League,
-    Shop
+    Shop,
+    Game
 }

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Entitas.Unity;
+using UnityEngine;
+using Xunit;
+
+public class CardTests
+{
+    /// <summary>
+    /// A player past the tutorial with the given cards collected and put into the slot, in a race
+    /// launched from the main hangar and run until the cars have 4 energy.
+    /// </summary>
+    static GameRun Race(params CardType[] slotCards)
+    {
+        var run = new GameRun();
+        while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
+            _ = Data.Tutorial.NextTutorial;
+        foreach (var type in slotCards)
+            Data.Cards.GetCardData(type).IncreaseQuantity();
+        Data.Shells.SavedSlots = new List<ShellSlot>
+        {
+            new ShellSlot { shell = Data.Shells.defaultShellData, abilities = slotCards.Select(type => Data.Cards.GetCardData(type).id).ToList() }
+        };
+        run.Restart();
+        run.Frames(2);
+        foreach (var car in EngineLoop.Live<SlotCarLaunchedBehaviour>().ToList())
+            car.Launch();
+        run.Frames(500);
+        FramesUntil(run, () => run.Contexts.car.playerEntity.carEnergy.amount >= 4);
+        return run;
+    }
+
+    static void FramesUntil(GameRun run, Func<bool> done)
+    {
+        for (int i = 0; i < 1000 && !done(); i++)
+            run.Frames(1);
+        Assert.True(done());
+    }
+
+    static CardEntity Card(GameRun run, CardType type) => run.Contexts.car.playerEntity.carCards.value[type];
+
+    /// <summary>
+    /// The tap on the card's button in the race's card deck.
+    /// </summary>
+    static void Tap(CardType type)
+    {
+        EngineLoop.Live<CardButtonBehaviour>().Single(view => ((CardEntity)view.gameObject.GetEntityLink().entity).card.type == type).UseCard();
+    }
+
+    static AbilityEntity[] Abilities(GameRun run) => run.Contexts.ability.GetEntities(AbilityMatcher.Ability);
+
+    [Fact]
+    public void ATurboTapSpendsTheEnergyAndSpeedsTheCarUpAndATapWithTooLittleEnergyDoesNothing()
+    {
+        using var run = Race();
+        var player = run.Contexts.car.playerEntity;
+        float energy = player.carEnergy.amount;
+
+        Tap(CardType.Turbo);
+        run.Frames(1);
+        Assert.Equal(energy - 3, player.carEnergy.amount, 1);
+        Assert.Single(Abilities(run), ability => ability.ability.type == CardType.Turbo && ability.handler.value == player);
+
+        Tap(CardType.Turbo);
+        run.Frames(40);
+        Assert.Single(Abilities(run));
+        Assert.Single(run.Contexts.motion.GetEntities(MotionMatcher.SpeedEffector), effector => effector.handler.value == player && effector.card.type == CardType.Turbo);
+        Assert.Single(run.Contexts.ability.GetEntities(AbilityMatcher.TurboFlame), flame => flame.handler.value == player);
+        // Turbo's stats give no cooldown; the hangar's card scroll leaves the race's cards alone.
+        Assert.False(Card(run, CardType.Turbo).hasCardCooldown);
+        Assert.False(Card(run, CardType.Turbo).isActiveInScroll);
+    }
+
+    [Fact]
+    public void AMineTapStartsTheCooldownAndTheGunEmitterPlacesTheMineAndTapsDuringTheCooldownDoNothing()
+    {
+        using var run = Race(CardType.Mine);
+        var player = run.Contexts.car.playerEntity;
+        var mine = Card(run, CardType.Mine);
+
+        Tap(CardType.Mine);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.MineElement).Length > 0);
+        Assert.Equal(6, mine.cardCooldownMax.value);
+        Assert.True(mine.hasCardCooldown);
+        var element = run.Contexts.ability.GetEntities(AbilityMatcher.MineElement).Single();
+        Assert.Equal(player, element.handler.value);
+        var gun = player.carEmitters.value[EmitterType.Gun];
+        Assert.Equal(gun.view.value.Transform.GetChild(0).position, element.position.value);
+
+        FramesUntil(run, () => player.carEnergy.amount >= 4);
+        Tap(CardType.Mine);
+        run.Frames(1);
+        Assert.Single(Abilities(run));
+
+        FramesUntil(run, () => !mine.hasCardCooldown);
+        Tap(CardType.Mine);
+        run.Frames(40);
+        Assert.Equal(2, run.Contexts.ability.GetEntities(AbilityMatcher.MineElement).Length);
+    }
+
+    [Fact]
+    public void TheShieldTakesEffectOnlyOnceTheCardsPreparationTimeHasPassed()
+    {
+        using var run = Race();
+        var player = run.Contexts.car.playerEntity;
+
+        Tap(CardType.Shield);
+        run.Frames((int)(Data.Cards.GetCardData(CardType.Shield).General.delay * 60) - 2);
+        Assert.True(Abilities(run).Single().hasAbilityPreparation);
+        Assert.False(player.hasShield);
+
+        run.Frames(4);
+        Assert.False(Abilities(run).Single().hasAbilityPreparation);
+        Assert.True(player.hasShield);
+    }
+
+    [Fact]
+    public void DamageThatTakesACarsHealthToZeroDestroysItWithWhatItHandlesAndLessDamageDoesNot()
+    {
+        using var run = Race(CardType.Mine);
+        var player = run.Contexts.car.playerEntity;
+        var bot = run.Contexts.car.GetEntities(CarMatcher.Bot).First();
+        Tap(CardType.Mine);
+        run.Frames(40);
+
+        bot.AddCarDamage(bot.carHealth.max - 1);
+        player.AddCarDamage(player.carHealth.max);
+        run.Frames(1);
+
+        Assert.Equal(1, bot.carHealth.amount);
+        Assert.False(player.isEnabled);
+        Assert.Empty(Abilities(run));
+        // The mine was still blinking: it goes with its car.
+        Assert.Empty(run.Contexts.ability.GetEntities(AbilityMatcher.MineElement));
+        Assert.Empty(run.Contexts.emitter.GetEntities(EmitterMatcher.Handler).Where(emitter => emitter.handler.value == player));
+    }
+}
