@@ -131,5 +131,27 @@ public static class Program
         var places = game.GetEntities(GameMatcher.Place).OrderBy(entity => entity.place.value)
             .Select(entity => $"{entity.place.value} {entity.name.value}{(entity.isPlayer ? " (player)" : "")}");
         Console.WriteLine($"race: {cars.Length} cars, {clock}, places: {string.Join(", ", places)}");
+
+        // Each car's energy and health, the cards it has used (its abilities) and the effects on it.
+        foreach (var car in cars)
+        {
+            var used = contexts.ability.GetEntities(AbilityMatcher.AllOf(AbilityMatcher.Ability, AbilityMatcher.Handler))
+                .Where(ability => ability.handler.value == car)
+                .Select(ability => $"{ability.ability.type} -{Data.Cards.GetCardData(ability.ability.type).General.energy}{(ability.hasAbilityPreparation ? " preparing" : "")}");
+            var effects = contexts.motion.GetEntities(MotionMatcher.SpeedEffector).Where(effector => effector.handler.value == car)
+                .Select(effector => "speed" + (effector.hasCard ? $" ({effector.card.type})" : ""))
+                .Concat(car.hasShield ? new[] { $"shield {car.shield.time:0.0} s" } : new string[0])
+                .Concat(contexts.ability.GetEntities(AbilityMatcher.AllOf(AbilityMatcher.MineElement, AbilityMatcher.Handler))
+                    .Where(mine => mine.handler.value == car).Select(mine => "mine" + (mine.hasElementBlink ? " blinking" : "")));
+            Console.WriteLine($"car {car.name.value}{(car.isPlayer ? " (player)" : "")}: energy {car.carEnergy.amount:0.0}, " +
+                $"health {(car.hasCarHealth ? car.carHealth.amount.ToString("0") : "none")}, cards used [{string.Join(", ", used)}], effects [{string.Join(", ", effects)}]");
+        }
+
+        // The player's cards by their view's tap index, with their energy and cooldown.
+        var hand = EngineLoop.Live<CardButtonBehaviour>()
+            .Select((view, i) => (i, card: (CardEntity)view.gameObject.GetEntityLink().entity))
+            .Select(view => $"@{view.i} {view.card.card.type} energy {view.card.energy.value}" +
+                (view.card.hasCardCooldown ? $" cooldown {view.card.cardCooldown.time:0.0}/{view.card.cardCooldownMax.value} s" : ""));
+        Console.WriteLine("hand: " + string.Join(", ", hand));
     }
 }
