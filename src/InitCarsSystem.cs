@@ -5,7 +5,8 @@ using UnityEngine;
 /// <summary>
 /// Builds the cars of a race, car.carsCount of them: the player's from the active slot at the back
 /// of the grid, and the bots ahead of it, StartInterval apart, with the presets that BotService
-/// gives the player's rank. Each car holds the cards of its shell and slot and keeps a time scale
+/// gives the player's rank (each bot with copies of its own of the preset's behaviours, and a bot
+/// cooldown). Each car holds the cards of its shell and slot and keeps a time scale
 /// of 0 until StartGameSystem releases it. The cars and their cards go when the race is torn down.
 /// </summary>
 public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
@@ -16,6 +17,7 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
     readonly CardContext cardContext;
     readonly MetaContext metaContext;
     readonly BotService botService;
+    readonly BotConditions botConditions;
     readonly IGroup<CarEntity> cars;
     readonly IGroup<CardEntity> handCards;
 
@@ -25,6 +27,7 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
         cardContext = contexts.card;
         metaContext = contexts.meta;
         botService = services.BotService;
+        botConditions = new BotConditions(contexts, services);
         cars = contexts.car.GetGroup(CarMatcher.Car);
         handCards = contexts.card.GetGroup(CardMatcher.AllOf(CardMatcher.Card, CardMatcher.Handler));
     }
@@ -56,7 +59,9 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
             var name = Data.Assets.carNicknames[i % Data.Assets.carNicknames.Length];
 
             var bot = CreateCar(carType, slot, name, (i + 1) * Data.CarsMotion.StartInterval);
-            bot.AddBot(presets[i].generalData, presets[i].behaviours);
+            bot.AddBot(presets[i].generalData, System.Array.ConvertAll(presets[i].behaviours, behaviour => behaviour.CreateFor(bot, botConditions)));
+            // A bot weighs its cards from the start, then again after each choice's delay.
+            bot.AddBotCooldown(0);
         }
     }
 

@@ -94,6 +94,7 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new TurboFinishAwaitSystem(contexts, services));
                 systems.Add(new CarEnergySystems(contexts, services));
                 systems.Add(new ReduceCardCooldownSystem(contexts, services));
+                systems.Add(new BotUseCardSystem(contexts, services));
                 systems.Add(new CarPhysicsSystems(contexts, services));
                 systems.Add(new ChunkSystems(contexts, services));
                 systems.Add(new AbilityElementSystems(contexts, services));

@@ -48,7 +48,8 @@ public class CardTests
         EngineLoop.Live<CardButtonBehaviour>().Single(view => ((CardEntity)view.gameObject.GetEntityLink().entity).card.type == type).UseCard();
     }
 
-    static AbilityEntity[] Abilities(GameRun run) => run.Contexts.ability.GetEntities(AbilityMatcher.Ability);
+    static AbilityEntity[] Abilities(GameRun run, CarEntity car) => run.Contexts.ability.GetEntities(AbilityMatcher.AllOf(AbilityMatcher.Ability, AbilityMatcher.Handler))
+        .Where(ability => ability.handler.value == car).ToArray();
 
     [Fact]
     public void ATurboTapSpendsTheEnergyAndSpeedsTheCarUpAndATapWithTooLittleEnergyDoesNothing()
@@ -60,11 +61,11 @@ public class CardTests
         Tap(CardType.Turbo);
         run.Frames(1);
         Assert.Equal(energy - 3, player.carEnergy.amount, 1);
-        Assert.Single(Abilities(run), ability => ability.ability.type == CardType.Turbo && ability.handler.value == player);
+        Assert.Single(Abilities(run, player), ability => ability.ability.type == CardType.Turbo);
 
         Tap(CardType.Turbo);
         run.Frames(40);
-        Assert.Single(Abilities(run));
+        Assert.Single(Abilities(run, player));
         Assert.Single(run.Contexts.motion.GetEntities(MotionMatcher.SpeedEffector), effector => effector.handler.value == player && effector.card.type == CardType.Turbo);
         Assert.Single(run.Contexts.ability.GetEntities(AbilityMatcher.TurboFlame), flame => flame.handler.value == player);
         // Turbo's stats give no cooldown; the hangar's card scroll leaves the race's cards alone.
@@ -91,7 +92,7 @@ public class CardTests
         FramesUntil(run, () => player.carEnergy.amount >= 4);
         Tap(CardType.Mine);
         run.Frames(1);
-        Assert.Single(Abilities(run));
+        Assert.Single(Abilities(run, player));
 
         FramesUntil(run, () => !mine.hasCardCooldown);
         Tap(CardType.Mine);
@@ -107,11 +108,11 @@ public class CardTests
 
         Tap(CardType.Shield);
         run.Frames((int)(Data.Cards.GetCardData(CardType.Shield).General.delay * 60) - 2);
-        Assert.True(Abilities(run).Single().hasAbilityPreparation);
+        Assert.True(Abilities(run, player).Single().hasAbilityPreparation);
         Assert.False(player.hasShield);
 
         run.Frames(4);
-        Assert.False(Abilities(run).Single().hasAbilityPreparation);
+        Assert.False(Abilities(run, player).Single().hasAbilityPreparation);
         Assert.True(player.hasShield);
     }
 
@@ -130,9 +131,9 @@ public class CardTests
 
         Assert.Equal(1, bot.carHealth.amount);
         Assert.False(player.isEnabled);
-        Assert.Empty(Abilities(run));
+        Assert.Empty(Abilities(run, player));
         // The mine was still blinking: it goes with its car.
         Assert.Empty(run.Contexts.ability.GetEntities(AbilityMatcher.MineElement));
-        Assert.Empty(run.Contexts.emitter.GetEntities(EmitterMatcher.Handler).Where(emitter => emitter.handler.value == player));
+        Assert.DoesNotContain(run.Contexts.emitter.GetEntities(EmitterMatcher.Handler), emitter => emitter.handler.value == player);
     }
 }
