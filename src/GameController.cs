@@ -78,6 +78,7 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(services.GameService.Plane)
             .Add(new MetaSavingSystem(contexts, services))
             .Add(new SoundSystems(contexts, services))
+            .Add(new VibrationSystem(contexts, services))
             .Add(new ViewSystems(contexts, services))
             // The hangar's cards live as long as its slots and shells, whose creation they react
             // to; they come after the views, which the scroll filter and the slot sort need.
