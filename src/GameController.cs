@@ -75,6 +75,7 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new ReduceShopTimeSystem(contexts, services))
             .Add(new ProposalSystems(contexts, services))
             .Add(new LocalNotificationSystems(contexts, services))
+            .Add(new AnalyticsSystems(contexts, services))
             .Add(services.GameService.Plane)
             .Add(new MetaSavingSystem(contexts, services))
             .Add(new SoundSystems(contexts, services))

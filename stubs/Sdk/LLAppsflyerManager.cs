@@ -13,4 +13,9 @@ public static class LLAppsflyerManager
     {
         Debug.Log("LLAppsflyerManager.Initialize()");
     }
+
+    public static void TrackEvent(string name, string value)
+    {
+        Debug.Log("LLAppsflyerManager.TrackEvent(\"" + name + "\", \"" + value + "\")");
+    }
 }
