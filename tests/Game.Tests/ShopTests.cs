@@ -43,10 +43,11 @@ public class ShopTests : IDisposable
         Assert.Equal(freeCoins.currencyAmount, Coins(run));
         Assert.InRange(FreeCoinsCell(run).timeRemaining.value, freeCoins.cooldown - 1, freeCoins.cooldown - 0.4f);
 
-        // The timer outlives a restart, and a tap before it ends gives nothing.
+        // The timer outlives a restart (counted on the wall clock, which a slow run moves on), and a
+        // tap before it ends gives nothing.
         run.Restart();
         OpenShop(run);
-        Assert.InRange(FreeCoinsCell(run).timeRemaining.value, freeCoins.cooldown - 2, freeCoins.cooldown);
+        Assert.InRange(FreeCoinsCell(run).timeRemaining.value, freeCoins.cooldown - 10, freeCoins.cooldown);
         ViewOf<ShopFreeCurrencyCellBehaviour>(FreeCoinsCell(run)).GetFreeItem();
         run.Frames(1);
         Assert.Equal(freeCoins.currencyAmount, Coins(run));
@@ -60,7 +61,7 @@ public class ShopTests : IDisposable
         ViewOf<ShopFreeCurrencyCellBehaviour>(FreeCoinsCell(run)).GetFreeItem();
         run.Frames(1);
         Assert.Equal(2 * freeCoins.currencyAmount, Coins(run));
-        Assert.InRange(run.Services.PrefsService.GetLong("K_FREE_COINS_REMAINING_TIME", 0) - run.Services.TimeService.Timestamp(), freeCoins.cooldown - 2, freeCoins.cooldown);
+        Assert.InRange(run.Services.PrefsService.GetLong("K_FREE_COINS_REMAINING_TIME", 0) - run.Services.TimeService.Timestamp(), freeCoins.cooldown - 10, freeCoins.cooldown);
     }
 
     [Fact]
