@@ -75,9 +75,11 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new ReduceShopTimeSystem(contexts, services))
             .Add(new ProposalSystems(contexts, services))
             .Add(new LocalNotificationSystems(contexts, services))
+            .Add(new AnalyticsSystems(contexts, services))
             .Add(services.GameService.Plane)
             .Add(new MetaSavingSystem(contexts, services))
             .Add(new SoundSystems(contexts, services))
+            .Add(new VibrationSystem(contexts, services))
             .Add(new ViewSystems(contexts, services))
             // The hangar's cards live as long as its slots and shells, whose creation they react
             // to; they come after the views, which the scroll filter and the slot sort need.
