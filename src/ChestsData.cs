@@ -3,27 +3,27 @@ using Sirenix.OdinInspector;
 using UnityEngine;
 
 /// <summary>
-/// The chest givers, the givers of a race result by the player's place and the chest icons.
+/// The chests given for a race's place, the chest givers and the chest icons. A race result's
+/// chest comes from the giver whose id is the name of its chest type.
 /// </summary>
 [CreateAssetMenu(fileName = "ChestsData", menuName = "Data/Chests/Chests Data")]
 public sealed class ChestsData : SerializedScriptableObject {
     public Dictionary<ChestType, Sprite> chestIcons;
 
-    [SerializeField]
-    Dictionary<int, string[]> raceResultChestGiverIds;
+    /// <summary>
+    /// The chest for a place in the player's first races: the race count's entry, the first race
+    /// reading entry 0.
+    /// </summary>
+    public List<ChestsGivePlace> chestsGivePlaces;
+
+    /// <summary>
+    /// After those, the place's chests follow its cycle: each type as many times as its count, then
+    /// the next; after the last the cycle starts again. A place in neither list gives no chest.
+    /// </summary>
+    public List<ChestsGivePlaceCycle> chestsGivePlaceCycles;
 
     [SerializeField]
     List<ChestGiverData> chestGivers;
-
-    /// <summary>
-    /// The givers that take turns for a race finished at the place; null for a place that gives no
-    /// chest.
-    /// </summary>
-    public string[] GetRaceResultChestGiverIds(int place) {
-        string[] ids;
-        raceResultChestGiverIds.TryGetValue(place, out ids);
-        return ids;
-    }
 
     /// <summary>
     /// Null when no giver has the id.

@@ -10,30 +10,21 @@ using Random = UnityEngine.Random;
 public sealed class ChestsService : Service
 {
     /// <summary>
-    /// Prefs keys of the hangar chest in slot {0}: its chest giver, chest type and unlock state.
+    /// Prefs keys of the hangar chest in slot {0}: its chest giver, chest type and unlock state;
+    /// the slots below the slots count are loaded at the start.
     /// </summary>
     public const string K_CHEST_SLOT_GIVER_ID = "K_CHEST_SLOT_{0}_GIVER_ID";
     public const string K_CHEST_SLOT_TYPE = "K_CHEST_SLOT_{0}_TYPE";
     public const string K_CHEST_SLOT_STATE = "K_CHEST_SLOT_{0}_STATE";
+    public const string K_CHEST_SLOTS_COUNT = "K_CHEST_SLOTS_COUNT";
 
     /// <summary>
-    /// Coins and gems of a chest in league 1, by chest type (Advertisement, Common, Uncommon, Rare);
-    /// they grow with the league.
+    /// Prefs key of the chests given so far in the cycle of place {0}.
     /// </summary>
-    private static readonly ChestMoney[] moneyByChestType =
-    {
-        new ChestMoney { coinsMinMaxQuantity = new MinMaxQuantity { min = 20, max = 40 }, gemsMinMaxQuantity = new MinMaxQuantity { min = 0, max = 0 } },
-        new ChestMoney { coinsMinMaxQuantity = new MinMaxQuantity { min = 20, max = 40 }, gemsMinMaxQuantity = new MinMaxQuantity { min = 0, max = 0 } },
-        new ChestMoney { coinsMinMaxQuantity = new MinMaxQuantity { min = 50, max = 100 }, gemsMinMaxQuantity = new MinMaxQuantity { min = 1, max = 3 } },
-        new ChestMoney { coinsMinMaxQuantity = new MinMaxQuantity { min = 100, max = 200 }, gemsMinMaxQuantity = new MinMaxQuantity { min = 3, max = 6 } }
-    };
-
-    /// <summary>
-    /// Ability cards in a chest, by chest type, each a card picked at random.
-    /// </summary>
-    private static readonly int[] cardsCountByChestType = { 2, 2, 4, 6 };
+    public const string K_CHESTS_GIVE_CYCLE = "K_CHESTS_GIVE_CYCLE_{0}";
 
     private readonly MetaContext metaContext;
+    private readonly CardContext cardContext;
     private readonly PrefsService prefsService;
     private readonly GameService gameService;
     private readonly IGroup<MetaEntity> hangarChests;
@@ -41,22 +32,70 @@ public sealed class ChestsService : Service
     public ChestsService(Contexts contexts, PrefsService prefsService, GameService gameService) : base(contexts)
     {
         metaContext = contexts.meta;
+        cardContext = contexts.card;
         this.prefsService = prefsService;
         this.gameService = gameService;
         hangarChests = contexts.meta.GetGroup(MetaMatcher.OpeningChest);
     }
 
+    public ChestsGiveInfo LoadChestsGiveInfo()
+    {
+        var info = new ChestsGiveInfo();
+        foreach (var cycle in Data.Chests.chestsGivePlaceCycles)
+            info.cycleChestsGiven[cycle.placeCycle] = prefsService.GetInt(string.Format(K_CHESTS_GIVE_CYCLE, cycle.placeCycle), 0);
+
+        return info;
+    }
+
+    public void LoadPlayerChests()
+    {
+        int slotsCount = prefsService.GetInt(K_CHEST_SLOTS_COUNT, 0);
+        for (int slotIdx = 0; slotIdx < slotsCount; slotIdx++)
+        {
+            if (prefsService.HasKey(string.Format(K_CHEST_SLOT_GIVER_ID, slotIdx)))
+            {
+                CreateChest(
+                    prefsService.GetString(string.Format(K_CHEST_SLOT_GIVER_ID, slotIdx), null),
+                    (ChestType)prefsService.GetInt(string.Format(K_CHEST_SLOT_TYPE, slotIdx), 0),
+                    slotIdx,
+                    (ChestSerialized.State)prefsService.GetInt(string.Format(K_CHEST_SLOT_STATE, slotIdx), 0));
+            }
+        }
+    }
+
     /// <summary>
-    /// The chest giver for finishing a race at the place: the place's givers take turns, one per
-    /// race. Null or empty means no chest.
+    /// The chest giver for finishing a race at the place: in the first races the place's entry for
+    /// the race count, later the next chest of the place's cycle, which the player's chests-give
+    /// info counts. Null means no chest.
     /// </summary>
     public string GetIdChestGiverRaceResult(int raceCount, int place, GameMode mode)
     {
-        string[] chestGiverIds = Data.Chests.GetRaceResultChestGiverIds(place);
-        if (chestGiverIds == null || chestGiverIds.Length == 0)
+        ChestsGivePlace givePlace = Data.Chests.chestsGivePlaces.Find(give => give.place == place);
+        if (givePlace.giveChests != null && raceCount <= givePlace.giveChests.Count)
+            return givePlace.giveChests[raceCount - 1].ToString();
+
+        ChestsGivePlaceCycle cycle = Data.Chests.chestsGivePlaceCycles.Find(give => give.placeCycle == place);
+        if (cycle.giveChestsCycle == null)
             return null;
 
-        return chestGiverIds[raceCount % chestGiverIds.Length];
+        ChestsGiveInfo info = metaContext.chestsGiveInfo.value;
+        int given = info.cycleChestsGiven[place];
+        int cycleCount = 0;
+        foreach (var countChest in cycle.giveChestsCycle)
+            cycleCount += countChest.count;
+
+        info.cycleChestsGiven[place] = (given + 1) % cycleCount;
+        prefsService.SetInt(string.Format(K_CHESTS_GIVE_CYCLE, place), info.cycleChestsGiven[place]);
+
+        foreach (var countChest in cycle.giveChestsCycle)
+        {
+            if (given < countChest.count)
+                return countChest.chestType.ToString();
+
+            given -= countChest.count;
+        }
+
+        return null;
     }
 
     /// <summary>
@@ -70,30 +109,47 @@ public sealed class ChestsService : Service
         while (IsSlotTaken(slotIdx))
             slotIdx++;
 
-        MetaEntity chest = metaContext.CreateEntity();
-        chest.AddOpeningChest(Guid.NewGuid(), chestType, slotIdx, chestGiverId);
-        chest.AddChestHangarState(ChestSerialized.State.Locked);
+        CreateChest(chestGiverId, chestType, slotIdx, ChestSerialized.State.Locked);
 
         prefsService.SetString(string.Format(K_CHEST_SLOT_GIVER_ID, slotIdx), chestGiverId);
         prefsService.SetInt(string.Format(K_CHEST_SLOT_TYPE, slotIdx), (int)chestType);
         prefsService.SetInt(string.Format(K_CHEST_SLOT_STATE, slotIdx), (int)ChestSerialized.State.Locked);
-        chest.isPersisted = true;
+        if (slotIdx >= prefsService.GetInt(K_CHEST_SLOTS_COUNT, 0))
+            prefsService.SetInt(K_CHEST_SLOTS_COUNT, slotIdx + 1);
     }
 
     /// <summary>
-    /// Opens the giver's chest for the league: its coins, gems and cards go to the player, the
-    /// content is shown through a ChestContent entity, and the game goes to the given state. A
-    /// hangar chest that is opened leaves its slot.
+    /// Opens the giver's chest for the league: one reward from each of its tables goes to the
+    /// player, the content is shown through a ChestContent entity and a CardResult entity for each
+    /// reward, and the game goes to the given state. A hangar chest that is opened leaves its slot.
     /// </summary>
     public void OpenChest(string chestGiverId, int league, MetaEntity hangarChest = null, GameState state = GameState.HangarMain)
     {
-        ChestType chestType = Data.Chests.GetChestGiverData(chestGiverId).ChestTypeByCurrentLeague;
+        ChestGiverData giver = Data.Chests.GetChestGiverData(chestGiverId);
+        ChestMoney money = giver.GetMoney(league);
         var content = new List<BaseChestContentCardResult>();
 
-        ChestMoney money = moneyByChestType[(int)chestType];
-        AddMoney(metaContext.coinsEntity, CurrencyType.Coin, money.coinsMinMaxQuantity, league, content);
-        AddMoney(metaContext.gemsEntity, CurrencyType.Gem, money.gemsMinMaxQuantity, league, content);
-        AddCards(cardsCountByChestType[(int)chestType], content);
+        foreach (var table in giver.rewardTables)
+        {
+            ChestGiverSlotEntity slot = DrawSlot(table);
+            switch (slot.chestEntityType)
+            {
+                case ChestEntityType.Money:
+                    MinMaxQuantity quantity = slot.moneyType == CurrencyType.Coin ? money.coinsMinMaxQuantity : money.gemsMinMaxQuantity;
+                    AddMoney(slot.moneyType, Random.Range(quantity.min, quantity.max + 1), content);
+                    break;
+                case ChestEntityType.AbilityCard:
+                    List<CardData> cards = Data.Cards.cards.FindAll(card => card.cardRarityType == slot.cardRarityType);
+                    AddCard(cards[Random.Range(0, cards.Count)].type, content);
+                    break;
+            }
+        }
+
+        foreach (var result in content)
+        {
+            GiveToPlayer(result);
+            cardContext.CreateEntity().AddCardResult(result);
+        }
 
         metaContext.CreateEntity().AddChestContent(content);
 
@@ -101,6 +157,14 @@ public sealed class ChestsService : Service
             RemoveChest(hangarChest);
 
         gameService.SetGameStateWithSwitchPlane(state);
+    }
+
+    private void CreateChest(string chestGiverId, ChestType chestType, int slotIdx, ChestSerialized.State state)
+    {
+        MetaEntity chest = metaContext.CreateEntity();
+        chest.AddOpeningChest(Guid.NewGuid(), chestType, slotIdx, chestGiverId);
+        chest.AddChestHangarState(state);
+        chest.isPersisted = true;
     }
 
     private bool IsSlotTaken(int slotIdx)
@@ -124,46 +188,61 @@ public sealed class ChestsService : Service
     }
 
     /// <summary>
-    /// Amounts are drawn from the range, both ends included, and multiplied by the league.
+    /// The weight of each slot is its share of the table's total weight.
     /// </summary>
-    private static void AddMoney(MetaEntity currencyEntity, CurrencyType currency, MinMaxQuantity quantity, int league, List<BaseChestContentCardResult> content)
+    private static ChestGiverSlotEntity DrawSlot(List<ChestGiverSlotEntity> table)
     {
-        int amount = Random.Range(quantity.min, quantity.max + 1) * league;
-        if (amount <= 0)
-            return;
+        int totalWeight = 0;
+        foreach (var slot in table)
+            totalWeight += slot.weight;
 
-        currencyEntity.ReplaceInteger(currencyEntity.integer.value + amount);
-        currencyEntity.ReplaceCurrencyAnalyticsEarn(amount, CurrencyGetActivityType.Chest);
-        content.Add(new ChestContentMoneyResult { currency = currency, amount = amount });
+        int drawn = Random.Range(0, totalWeight);
+        foreach (var slot in table)
+        {
+            if (drawn < slot.weight)
+                return slot;
+
+            drawn -= slot.weight;
+        }
+
+        return table[table.Count - 1];
     }
 
     /// <summary>
-    /// Each card is one of all the cards, picked at random; the same card picked again adds to its
-    /// quantity.
+    /// Money of a currency already in the content adds to its amount.
     /// </summary>
-    private static void AddCards(int count, List<BaseChestContentCardResult> content)
+    private static void AddMoney(CurrencyType currency, int amount, List<BaseChestContentCardResult> content)
     {
-        var cards = new List<CardData>(Data.Cards.cards);
-        var quantities = new Dictionary<CardType, int>();
-        var order = new List<CardType>();
-        for (int i = 0; i < count; i++)
-        {
-            CardType card = cards[Random.Range(0, cards.Count)].type;
-            if (quantities.ContainsKey(card))
-            {
-                quantities[card]++;
-            }
-            else
-            {
-                quantities[card] = 1;
-                order.Add(card);
-            }
-        }
+        var result = (ChestContentMoneyResult)content.Find(item => item is ChestContentMoneyResult money && money.currency == currency);
+        if (result == null)
+            content.Add(new ChestContentMoneyResult { currency = currency, amount = amount });
+        else
+            result.amount += amount;
+    }
 
-        foreach (var card in order)
+    /// <summary>
+    /// A card already in the content adds to its quantity.
+    /// </summary>
+    private static void AddCard(CardType type, List<BaseChestContentCardResult> content)
+    {
+        var result = (ChestContentCardResult)content.Find(item => item is ChestContentCardResult card && card.card == type);
+        if (result == null)
+            content.Add(new ChestContentCardResult { card = type, quantity = 1 });
+        else
+            result.quantity++;
+    }
+
+    private void GiveToPlayer(BaseChestContentCardResult result)
+    {
+        if (result is ChestContentMoneyResult money)
         {
-            Data.Cards.GetCardData(card).IncreaseQuantity(quantities[card]);
-            content.Add(new ChestContentCardResult { card = card, quantity = quantities[card] });
+            MetaEntity currencyEntity = money.currency == CurrencyType.Coin ? metaContext.coinsEntity : metaContext.gemsEntity;
+            currencyEntity.ReplaceInteger(currencyEntity.integer.value + money.amount);
+            currencyEntity.ReplaceCurrencyAnalyticsEarn(money.amount, CurrencyGetActivityType.Chest);
+        }
+        else if (result is ChestContentCardResult card)
+        {
+            Data.Cards.GetCardData(card.card).IncreaseQuantity(card.quantity);
         }
     }
 }

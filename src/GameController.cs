@@ -55,7 +55,8 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
         meta.SetMusic(prefs.GetBool(CommonPrefsKeys.K_MUSIC, true));
         meta.SetVibration(prefs.GetBool(CommonPrefsKeys.K_VIBRATION, true));
         meta.SetNotification(prefs.GetBool(CommonPrefsKeys.K_NOTIFICATION, true));
-        meta.SetChestsGiveInfo(new ChestsGiveInfo());
+        meta.SetChestsGiveInfo(services.ChestsService.LoadChestsGiveInfo());
+        services.ChestsService.LoadPlayerChests();
 
         contexts.ua.isUaSettings = true;
     }

@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ChestsTests
+{
+    // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
+    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
+    const int TUTORIAL_FINISHED_STEP = 4;
+
+    /// <summary>
+    /// A race launched from the hangar, run to its result; the player finishes last.
+    /// </summary>
+    static void RaceToTheResult(GameRun run)
+    {
+        foreach (var car in EngineLoop.Live<SlotCarLaunchedBehaviour>().ToList())
+            car.Launch();
+        run.Frames(1650);
+        Assert.Equal(GameState.Result, run.Contexts.game.gameState.state);
+    }
+
+    /// <summary>
+    /// A button of the result screen, by its name.
+    /// </summary>
+    static Button ResultButton(string name)
+    {
+        var screen = EngineLoop.Live<ResultScreenMainBehaviour>().Single().transform;
+        return Enumerable.Range(0, screen.childCount).Select(screen.GetChild).Single(child => child.name == name).GetComponent<Button>();
+    }
+
+    [Fact]
+    public void ARaceChestIsClaimedIntoThePlayersChestsAndKeptAfterARestart()
+    {
+        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        run.Frames(2);
+        RaceToTheResult(run);
+
+        // The first race gives a chest at every place.
+        Assert.Equal(ChestType.Common, Data.Chests.GetChestGiverData(run.Contexts.meta.resultScreenChest.chestGiverID).ChestTypeByCurrentLeague);
+        Assert.False(ResultButton("OpenForVideo").gameObject.activeSelf);
+        ResultButton("Claim").onClick.Invoke();
+        run.Frames(1);
+
+        Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
+        Assert.False(run.Contexts.meta.hasResultScreenChest);
+        run.Restart();
+        run.Frames(1);
+        var chest = run.Contexts.meta.GetEntities(MetaMatcher.OpeningChest).Single();
+        Assert.Equal((ChestType.Common, 0, ChestSerialized.State.Locked), (chest.openingChest.type, chest.openingChest.slotIdx, chest.chestHangarState.state));
+    }
+
+    [Fact]
+    public void APlacesChestsFollowItsFirstRacesThenItsCycleWhoseTurnIsKeptAfterARestart()
+    {
+        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        run.Frames(1);
+        var firstRaces = Data.Chests.chestsGivePlaces.Single(give => give.place == 1).giveChests;
+        var cycle = Data.Chests.chestsGivePlaceCycles.Single(give => give.placeCycle == 1).giveChestsCycle
+            .SelectMany(count => Enumerable.Repeat(count.chestType, count.count)).ToList();
+
+        var given = new List<string>();
+        for (int race = 1; race <= firstRaces.Count + cycle.Count + 1; race++)
+        {
+            given.Add(run.Services.ChestsService.GetIdChestGiverRaceResult(race, 1, GameMode.Default));
+            if (race == firstRaces.Count + 1)
+            {
+                run.Restart();
+                run.Frames(1);
+            }
+        }
+
+        Assert.Equal(firstRaces.Concat(cycle).Append(cycle[0]).Select(type => type.ToString()), given);
+        // A place with no cycle gives no chest after its first races.
+        Assert.Null(run.Services.ChestsService.GetIdChestGiverRaceResult(100, Data.Cars.carsCount, GameMode.Default));
+    }
+}
