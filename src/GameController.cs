@@ -78,6 +78,7 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new LocalNotificationSystems(contexts, services))
             .Add(services.GameService.Plane)
             .Add(new MetaSavingSystem(contexts, services))
+            .Add(new ShowRewardedVideoSystem(contexts, services))
             .Add(new SoundSystems(contexts, services))
             .Add(new ViewSystems(contexts, services))
             // The hangar's cards live as long as its slots and shells, whose creation they react

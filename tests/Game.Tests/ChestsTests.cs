@@ -1,14 +1,16 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class ChestsTests
+public class ChestsTests : IDisposable
 {
     // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
     const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
     const int TUTORIAL_FINISHED_STEP = 4;
+    const string COUNT_RACE_KEY = "K_COUNT_RACE";
 
     /// <summary>
     /// A race launched from the hangar, run to its result; the player finishes last.
@@ -52,6 +54,36 @@ public class ChestsTests
     }
 
     [Fact]
+    public void TheChestForVideoShowsTheNoVideoPopupAndOpensWhenTheAdIsWatched()
+    {
+        // The second race gives the last place a chest for video.
+        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP), (COUNT_RACE_KEY, 1));
+        run.Frames(2);
+        RaceToTheResult(run);
+        int coins = run.Contexts.meta.coinsEntity.integer.value;
+        Assert.False(ResultButton("Claim").gameObject.activeSelf);
+
+        ResultButton("OpenForVideo").onClick.Invoke();
+        run.Frames(1);
+        Assert.Equal(PopupType.NoVideoAvailable, run.Contexts.ui.GetEntities(UiMatcher.Popup).Single().popup.type);
+        Assert.Equal(GameState.Result, run.Contexts.game.gameState.state);
+        Assert.Empty(run.Contexts.meta.GetEntities(MetaMatcher.ChestContent));
+
+        RewardedVideoAds.isVideoAvailable = true;
+        ResultButton("OpenForVideo").onClick.Invoke();
+        run.Frames(1);
+
+        Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
+        Assert.Empty(run.Contexts.meta.GetEntities(MetaMatcher.OpeningChest));
+        // What the chest holds is shown and added to the player: its coins and its cards.
+        var content = run.Contexts.meta.GetEntities(MetaMatcher.ChestContent).Single().chestContent.value;
+        Assert.True(content.ToHashSet().SetEquals(run.Contexts.card.GetEntities(CardMatcher.CardResult).Select(card => card.cardResult.value)));
+        Assert.Equal(coins + content.OfType<ChestContentMoneyResult>().Single().amount, run.Contexts.meta.coinsEntity.integer.value);
+        Assert.NotEmpty(content.OfType<ChestContentCardResult>());
+        Assert.All(content.OfType<ChestContentCardResult>(), card => Assert.Equal(card.quantity, Data.Cards.GetCardData(card.card).Quantity));
+    }
+
+    [Fact]
     public void APlacesChestsFollowItsFirstRacesThenItsCycleWhoseTurnIsKeptAfterARestart()
     {
         using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
@@ -74,5 +106,10 @@ public class ChestsTests
         Assert.Equal(firstRaces.Concat(cycle).Append(cycle[0]).Select(type => type.ToString()), given);
         // A place with no cycle gives no chest after its first races.
         Assert.Null(run.Services.ChestsService.GetIdChestGiverRaceResult(100, Data.Cars.carsCount, GameMode.Default));
+    }
+
+    public void Dispose()
+    {
+        RewardedVideoAds.isVideoAvailable = false;
     }
 }
