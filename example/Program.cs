@@ -10,7 +10,8 @@
 //   focus:true|false      the application gains or loses focus
 //   pause:true|false      the application is paused or resumed
 //   state                 print the game state, the player's currencies and rank, the selected hangar slot
-//                         and the player's cards, and in a race its cars, countdown, session and places
+//                         and the player's cards, chests and popups, a race result's chest, and in a race
+//                         its cars, countdown, session and places
 // Exits with 1 when the game threw an exception.
 using System;
 using System.Linq;
@@ -116,6 +117,13 @@ public static class Program
             .Where(view => view.card.level.value > 0)
             .Select(view => $"@{view.i} {view.card.card.type} lvl {view.card.level.value} {view.card.quantity.value}/{view.card.quantity.maxValue}");
         Console.WriteLine("cards: " + string.Join(", ", cards));
+        // The player's chests by hangar slot, a race result's chest and the popups shown.
+        var chests = meta.GetEntities(MetaMatcher.OpeningChest).OrderBy(chest => chest.openingChest.slotIdx)
+            .Select(chest => $"slot {chest.openingChest.slotIdx} {chest.openingChest.type} {chest.chestHangarState.state}");
+        Console.WriteLine("chests: " + string.Join(", ", chests));
+        if (meta.hasResultScreenChest)
+            Console.WriteLine("result chest: " + Data.Chests.GetChestGiverData(meta.resultScreenChest.chestGiverID).ChestTypeByCurrentLeague);
+        Console.WriteLine("popups: " + string.Join(", ", contexts.ui.GetEntities(UiMatcher.Popup).Select(popup => popup.popup.type)));
         if (PlaneSystems.PlaneOf(contexts.game.gameState.state) == GameState.Start)
             PrintRace(contexts);
     }
