@@ -91,13 +91,15 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new InitCarsSystem(contexts, services));
                 systems.Add(new CarsMotionSystem(contexts, services));
                 systems.Add(new SendScenarioTutorialEventSystem(contexts, services));
-                systems.Add(new TurboFinishAwaitSystem(contexts, services));
                 systems.Add(new CarEnergySystems(contexts, services));
                 systems.Add(new ReduceCardCooldownSystem(contexts, services));
                 systems.Add(new BotUseCardSystem(contexts, services));
                 systems.Add(new CarPhysicsSystems(contexts, services));
                 systems.Add(new ChunkSystems(contexts, services));
                 systems.Add(new AbilityElementSystems(contexts, services));
+                // After the elements' timers, so it sees a turbo flame flagged destroyed before
+                // the views' destroy system removes it in the same frame.
+                systems.Add(new TurboFinishAwaitSystem(contexts, services));
                 systems.Add(new CreateSlowdownSystem(contexts, services));
                 systems.Add(new CarHealthTestInputSystem(contexts, services));
                 systems.Add(new CarHealthSystems(contexts, services));
