@@ -116,6 +116,9 @@ public static class Program
             .Where(view => view.card.level.value > 0)
             .Select(view => $"@{view.i} {view.card.card.type} lvl {view.card.level.value} {view.card.quantity.value}/{view.card.quantity.maxValue}");
         Console.WriteLine("cards: " + string.Join(", ", cards));
+        if (contexts.game.hasTutorial)
+            Console.WriteLine($"tutorial: {contexts.game.tutorial.type}" +
+                (contexts.game.tutorial.type == TutorialStepType.UseCard ? $" {contexts.game.tutorialEntity.tutorialInfo.value.cardType}" : ""));
         if (PlaneSystems.PlaneOf(contexts.game.gameState.state) == GameState.Start)
             PrintRace(contexts);
     }
@@ -153,5 +156,17 @@ public static class Program
             .Select(view => $"@{view.i} {view.card.card.type} energy {view.card.energy.value}" +
                 (view.card.hasCardCooldown ? $" cooldown {view.card.cardCooldown.time:0.0}/{view.card.cardCooldownMax.value} s" : ""));
         Console.WriteLine("hand: " + string.Join(", ", hand));
+
+        // The tutorial's scenario: the actions running (their components) and the number still to come.
+        var scenario = contexts.scenario;
+        if (scenario.hasScenarioDef || scenario.GetEntities(ScenarioMatcher.ScenarioAction).Length > 0)
+        {
+            var running = scenario.GetEntities(ScenarioMatcher.ScenarioAction).Select(action => string.Join(" ",
+                Enumerable.Range(0, ScenarioComponentsLookup.TotalComponents)
+                    .Where(index => action.HasComponent(index) && index != ScenarioComponentsLookup.ScenarioAction && index != ScenarioComponentsLookup.Target)
+                    .Select(index => ScenarioComponentsLookup.componentNames[index])) + (action.hasTarget ? " " + action.target.value.name.value : ""));
+            Console.WriteLine($"scenario: running [{string.Join(", ", running)}], {(scenario.hasTimeline ? scenario.timeline.actions.Count
+                : scenario.hasScenarioDef ? scenario.scenarioDef.value.timelineActions.Count : 0)} to come");
+        }
     }
 }
