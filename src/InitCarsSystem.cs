@@ -7,28 +7,41 @@ using UnityEngine;
 /// of the grid, and the bots ahead of it, StartInterval apart, with the presets that BotService
 /// gives the player's rank (each bot with copies of its own of the preset's behaviours, and a bot
 /// cooldown). Each car holds the cards of its shell and slot and keeps a time scale
-/// of 0 until StartGameSystem releases it. The cars and their cards go when the race is torn down.
+/// of 0 until StartGameSystem releases it. A pursuit starts with the player's car alone: the cops
+/// come with the waves, each pending cop (PursuitFirstCopCreateSystem, PursuitNextCopCreateSystem)
+/// made a bot car, one StartInterval behind the start, when its time is up, with the wave's next
+/// shell and preset. The cars and their cards go when the race is torn down.
 /// </summary>
-public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
+public sealed class InitCarsSystem : IInitializeSystem, IExecuteSystem, ITearDownSystem
 {
     const string PLAYER_NAME = "You";
 
+    readonly GameContext gameContext;
     readonly CarContext carContext;
     readonly CardContext cardContext;
     readonly MetaContext metaContext;
+    readonly BotContext botContext;
     readonly BotService botService;
+    readonly ITimeService timeService;
     readonly BotConditions botConditions;
     readonly IGroup<CarEntity> cars;
+    readonly IGroup<CarEntity> pendingCops;
+    readonly List<CarEntity> pendingCopsBuffer;
     readonly IGroup<CardEntity> handCards;
 
     public InitCarsSystem(Contexts contexts, Services services)
     {
+        gameContext = contexts.game;
         carContext = contexts.car;
         cardContext = contexts.card;
         metaContext = contexts.meta;
+        botContext = contexts.bot;
         botService = services.BotService;
+        timeService = services.TimeService;
         botConditions = new BotConditions(contexts, services);
         cars = contexts.car.GetGroup(CarMatcher.Car);
+        pendingCops = contexts.car.GetGroup(CarMatcher.AllOf(CarMatcher.Group, CarMatcher.TimeRemaining).NoneOf(CarMatcher.Car));
+        pendingCopsBuffer = new List<CarEntity>();
         handCards = contexts.card.GetGroup(CardMatcher.AllOf(CardMatcher.Card, CardMatcher.Handler));
     }
 
@@ -40,6 +53,10 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
             ? savedSlots[Data.Shells.ActiveSlotIndex]
             : new ShellSlot { shell = Data.Shells.defaultShellData, abilities = new List<string>() };
 
+        // A pursuit starts with the player alone.
+        if (gameContext.gameMode.value == GameMode.Pursuit)
+            carContext.ReplaceCarsCount(1);
+
         var player = CreateCar(Data.Cars.playerCarType, playerSlot, PLAYER_NAME, 0);
         player.isPlayer = true;
         // The player's cards show in the race's card deck, where a tap uses them.
@@ -47,6 +64,9 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
         {
             card.AddAsset(Data.Assets.screens[ScreenType.Game].elements[ScreenElementType.Card]);
         }
+
+        if (gameContext.gameMode.value == GameMode.Pursuit)
+            return;
 
         // Bots race the default shell in the cars that follow the player's, with the nicknames in
         // turn.
@@ -59,9 +79,23 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
             var name = Data.Assets.carNicknames[i % Data.Assets.carNicknames.Length];
 
             var bot = CreateCar(carType, slot, name, (i + 1) * Data.CarsMotion.StartInterval);
-            bot.AddBot(presets[i].generalData, System.Array.ConvertAll(presets[i].behaviours, behaviour => behaviour.CreateFor(bot, botConditions)));
-            // A bot weighs its cards from the start, then again after each choice's delay.
-            bot.AddBotCooldown(0);
+            AddBot(bot, presets[i]);
+        }
+    }
+
+    public void Execute()
+    {
+        var deltaTime = timeService.DeltaTime();
+        foreach (var cop in pendingCops.GetEntities(pendingCopsBuffer))
+        {
+            cop.ReplaceTimeRemaining(cop.timeRemaining.value - deltaTime);
+            if (cop.timeRemaining.value > 0)
+                continue;
+
+            cop.RemoveTimeRemaining();
+            var shellData = botContext.botShellDataProvider.value.Next();
+            BuildCar(cop, shellData.carType, shellData.slot, -Data.CarsMotion.StartInterval);
+            AddBot(cop, botContext.botPresetProvider.value.Next());
         }
     }
 
@@ -80,20 +114,35 @@ public sealed class InitCarsSystem : IInitializeSystem, ITearDownSystem
 
     CarEntity CreateCar(CarType type, ShellSlot slot, string name, float startX)
     {
-        var data = Data.Cars.GetCarData(type);
-
         var car = carContext.CreateEntity();
         car.AddName(name);
+        car.AddTimeScale(0);
+        BuildCar(car, type, slot, startX);
+        return car;
+    }
+
+    void BuildCar(CarEntity car, CarType type, ShellSlot slot, float startX)
+    {
+        var data = Data.Cars.GetCarData(type);
+
         car.AddCarEnergy(0);
         car.AddCarHealth(data.Health.max, data.Health.max);
         car.AddRelativePosition(Vector3.right * startX);
         car.AddPosition(car.relativePosition.value);
-        car.AddTimeScale(0);
         car.AddParent(GameController.Instance.Game, false);
         car.AddAsset(Data.Assets.cars[type].cars[GameState.Game]);
         car.AddCarCards(CreateCards(car, slot));
         car.AddCar(type, data, slot);
-        return car;
+    }
+
+    /// <summary>
+    /// The bot carries copies of its own of the preset's behaviours and weighs its cards from the
+    /// start, then again after each choice's delay.
+    /// </summary>
+    void AddBot(CarEntity bot, BotPreset preset)
+    {
+        bot.AddBot(preset.generalData, System.Array.ConvertAll(preset.behaviours, behaviour => behaviour.CreateFor(bot, botConditions)));
+        bot.AddBotCooldown(0);
     }
 
     /// <summary>

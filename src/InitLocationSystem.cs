@@ -5,16 +5,19 @@ using UnityEngine;
 /// <summary>
 /// Builds the location of a race, one of Data.Locations at random: its session time and race
 /// distance, one first piece per layer at the start (CreateChunksSystem adds the others), and the
-/// finish flag at the race distance from the start. All of it goes when the race is torn down.
+/// finish flag at the race distance from the start (a pursuit has none). All of it goes when the
+/// race is torn down.
 /// </summary>
 public sealed class InitLocationSystem : IInitializeSystem, ITearDownSystem
 {
+    readonly GameContext gameContext;
     readonly LocationContext locationContext;
     readonly LocationService locationService;
     readonly IGroup<LocationEntity> layers;
 
     public InitLocationSystem(Contexts contexts, Services services)
     {
+        gameContext = contexts.game;
         locationContext = contexts.location;
         locationService = services.LocationService;
         layers = contexts.location.GetGroup(LocationMatcher.Layer);
@@ -40,6 +43,10 @@ public sealed class InitLocationSystem : IInitializeSystem, ITearDownSystem
                 locationService.CreateWorldChunk(layer, Vector3.zero, LocationService.Side.Right);
         }
 
+        // A pursuit has no finish: it ends with its waves.
+        if (gameContext.gameMode.value == GameMode.Pursuit)
+            return;
+
         var finishFlag = locationContext.CreateEntity();
         finishFlag.AddPosition(Vector3.right * data.distanceRace);
         finishFlag.isFinishFlag = true;
@@ -53,6 +60,7 @@ public sealed class InitLocationSystem : IInitializeSystem, ITearDownSystem
         }
 
         locationContext.locationEntity.isDestroyed = true;
-        locationContext.finishFlagEntity.isDestroyed = true;
+        if (locationContext.isFinishFlag)
+            locationContext.finishFlagEntity.isDestroyed = true;
     }
 }

@@ -82,7 +82,6 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
         switch (plane)
         {
             case GameState.Start:
-                systems.Add(new GameSystems(contexts, services));
                 systems.Add(new CheckFinishSystem(contexts, services));
                 systems.Add(new CreateEnergyBoostSystem(contexts));
                 systems.Add(new ScenarioSystems(contexts, services));
@@ -103,6 +102,9 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new CreateSlowdownSystem(contexts, services));
                 systems.Add(new CarHealthTestInputSystem(contexts, services));
                 systems.Add(new CarHealthSystems(contexts, services));
+                // After the cars' health, so its killstreak and cops-destroyed counters see a car
+                // destroyed before the views' destroy system removes it in the same frame.
+                systems.Add(new GameSystems(contexts, services));
 
                 // A destroyed car takes down what it handles: its abilities, their preparations,
                 // elements and emitters.

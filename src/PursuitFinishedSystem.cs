@@ -35,6 +35,7 @@ public sealed class PursuitFinishedSystem : ReactiveSystem<PursuitEntity> {
         endEntity.AddRaceResult(RaceResultType.AllBotsDestroyed);
         endEntity.AddCarAnalytics(playerEntity.car.type, playerEntity.car.slot.shell.level, playerEntity.car.data.classType);
         endEntity.isPlayer = true;
+        endEntity.AddName(playerEntity.name.value);
 
         var pursuitStarsEntity = proposalContext.pursuitStarsEntity;
         // Stars are granted only when no cooldown is running; the gain equals the wave number
