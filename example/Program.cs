@@ -124,6 +124,11 @@ public static class Program
         if (meta.hasResultScreenChest)
             Console.WriteLine("result chest: " + Data.Chests.GetChestGiverData(meta.resultScreenChest.chestGiverID).ChestTypeByCurrentLeague);
         Console.WriteLine("popups: " + string.Join(", ", contexts.ui.GetEntities(UiMatcher.Popup).Select(popup => popup.popup.type)));
+        // The pursuit proposal: shown or not, its stars and cooldown.
+        var stars = contexts.proposal.pursuitStarsEntity;
+        if (stars != null)
+            Console.WriteLine($"pursuit proposal: {(stars.hasView && stars.view.value.Transform.gameObject.activeSelf ? "shown" : "not shown")}, " +
+                $"stars {stars.integer.value}{(stars.hasTimeRemaining ? $", cooldown {stars.timeRemaining.value:0} s" : "")}");
         if (contexts.game.hasTutorial)
             Console.WriteLine($"tutorial: {contexts.game.tutorial.type}" +
                 (contexts.game.tutorial.type == TutorialStepType.UseCard ? $" {contexts.game.tutorialEntity.tutorialInfo.value.cardType}" : ""));
@@ -140,8 +145,16 @@ public static class Program
             : game.isSession ? (game.sessionEntity.hasTimeRemaining ? $"session {game.sessionEntity.timeRemaining.value:0.0} s left" : "session")
             : "session over" + (boosted != null ? $", energy boost x{boosted.energyBoost.value}" : "");
         var places = game.GetEntities(GameMatcher.Place).OrderBy(entity => entity.place.value)
-            .Select(entity => $"{entity.place.value} {entity.name.value}{(entity.isPlayer ? " (player)" : "")}");
+            .Select(entity => $"{entity.place.value}{(entity.hasName ? " " + entity.name.value : "")}{(entity.isPlayer ? " (player)" : "")}");
         Console.WriteLine($"race: {cars.Length} cars, {clock}, places: {string.Join(", ", places)}");
+        // A pursuit's wave: its number, time left, cops still to come, score and end; the cops destroyed.
+        var wave = contexts.pursuit.waveEntity;
+        if (wave != null)
+            Console.WriteLine($"pursuit: wave {wave.waveNumber.value}{(wave.hasTimeRemaining ? $", {wave.timeRemaining.value:0.0} s left" : "")}, " +
+                $"cops to come {(wave.hasCarsRemaining ? wave.carsRemaining.value : 0)}, score {wave.score.value}" +
+                $"{(wave.isFinished ? ", finished" : "")}{(wave.isFailed ? ", failed" : "")}, cops destroyed " +
+                $"{(contexts.stats.isCopsDestroyed && contexts.stats.copsDestroyedEntity.hasInteger ? contexts.stats.copsDestroyedEntity.integer.value : 0)}" +
+                $"{(game.hasKillstreak ? $", killstreak {game.killstreak.value}" : "")}");
 
         // Each car's energy and health, the cards it has used (its abilities) and the effects on it.
         foreach (var car in cars)
