@@ -1,0 +1,134 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class PursuitTests
+{
+    const string K_STARS_COUNT = "K_PROPOSAL_PURSUIT_STARS_COUNT";
+    const string K_STARS_UNLOCK_TIMESTAMP = "K_PROPOSAL_PURSUIT_STARS_UNLOCK_TIMESTAMP";
+
+    /// <summary>
+    /// A player past the tutorial, at the rank of the pursuit's league link, in the main hangar.
+    /// </summary>
+    static GameRun StartInHangar(long starsUnlockTimestamp = 0)
+    {
+        var run = new GameRun();
+        while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
+            _ = Data.Tutorial.NextTutorial;
+        run.Services.PrefsService.SetInt(CommonPrefsKeys.K_RANK, Data.Rank.GetLeagueLinkForGameMode(GameMode.Pursuit).actualValue);
+        if (starsUnlockTimestamp > 0)
+            run.Services.PrefsService.SetLong(K_STARS_UNLOCK_TIMESTAMP, starsUnlockTimestamp);
+        run.Restart();
+        run.Frames(2);
+        return run;
+    }
+
+    /// <summary>
+    /// The proposal's tap, then the countdown.
+    /// </summary>
+    static PursuitEntity StartPursuit(GameRun run)
+    {
+        EngineLoop.Live<PursuitStarsProposalBehaviour>().Single().StartPursuit();
+        run.Frames(300);
+        return run.Contexts.pursuit.waveEntity;
+    }
+
+    /// <summary>
+    /// The game's debug key K takes the first cop's health away, a second after another.
+    /// </summary>
+    static void DestroyCopsUntil(GameRun run, System.Func<bool> done)
+    {
+        for (int i = 0; i < 30 && !done(); i++)
+        {
+            run.Frames(60);
+            EngineLoop.PressKey(KeyCode.K);
+            run.Frames(1);
+        }
+    }
+
+    [Fact]
+    public void AProposalTapRunsAPursuitWaveByWaveToTheResultAndAddsItsStars()
+    {
+        using var run = StartInHangar();
+        Assert.True(EngineLoop.Live<PursuitStarsProposalBehaviour>().Single().gameObject.activeSelf);
+
+        var wave = StartPursuit(run);
+        Assert.Equal(GameMode.Pursuit, run.Contexts.game.gameMode.value);
+        Assert.Equal(GameState.Game, run.Contexts.game.gameState.state);
+        // The player starts alone, with no finish ahead; the first cop comes after the delay.
+        Assert.True(run.Contexts.car.GetEntities(CarMatcher.Car).Single().isPlayer);
+        Assert.False(run.Contexts.location.isFinishFlag);
+        run.Frames(200);
+        var cop = run.Contexts.car.GetEntities(CarMatcher.Car).Single(car => !car.isPlayer);
+        Assert.Equal(CarType.Police, cop.car.type);
+        Assert.True(cop.hasBot);
+
+        DestroyCopsUntil(run, () => wave.score.value > 0);
+        Assert.Equal(Data.Pursuit.waveDefs[0].killScore, wave.score.value);
+        Assert.Equal(1, run.Contexts.game.killstreak.value);
+
+        DestroyCopsUntil(run, () => wave.waveNumber.value == 2);
+        Assert.Equal(2 * Data.Pursuit.waveDefs[0].killScore + Data.Pursuit.waveDefs[0].waveScore, wave.score.value);
+
+        DestroyCopsUntil(run, () => wave.isFinished);
+        run.Frames(2);
+        Assert.Equal(GameState.Result, run.Contexts.game.gameState.state);
+        Assert.True(run.Contexts.game.GetEntities(GameMatcher.Place).Single().isPlayer);
+        Assert.Equal(5, run.Contexts.stats.copsDestroyedEntity.integer.value);
+        // The stars of the waves reached, saved; no coins.
+        Assert.Equal(2, run.Contexts.proposal.pursuitStarsEntity.integer.value);
+        Assert.Equal(2, PlayerPrefs.GetInt(K_STARS_COUNT, 0));
+        Assert.Equal(0, run.Contexts.meta.coinsEntity.integer.value);
+    }
+
+    [Fact]
+    public void TheProposalShowsWhenTheRankReachesItsLeagueLink()
+    {
+        using var run = new GameRun();
+        run.Frames(2);
+        var proposal = EngineLoop.Live<PursuitStarsProposalBehaviour>().Single().gameObject;
+        var rank = run.Contexts.meta.rankEntity;
+        var linkRank = Data.Rank.GetLeagueLinkForGameMode(GameMode.Pursuit).actualValue;
+
+        rank.ReplaceInteger(linkRank - 1);
+        run.Frames(1);
+        Assert.False(proposal.activeSelf);
+
+        rank.ReplaceInteger(linkRank);
+        run.Frames(1);
+        Assert.True(proposal.activeSelf);
+    }
+
+    [Fact]
+    public void ThePlayerDestroyedFailsThePursuitWithAStarForEachWaveCleared()
+    {
+        using var run = StartInHangar();
+        var wave = StartPursuit(run);
+        DestroyCopsUntil(run, () => wave.waveNumber.value == 2);
+        run.Frames(300);
+
+        EngineLoop.PressKey(KeyCode.D);
+        run.Frames(300);
+
+        Assert.True(wave.isFailed);
+        Assert.Equal(1, PlayerPrefs.GetInt(K_STARS_COUNT, 0));
+        // The cops stop; no place is given, so the run stays in the game.
+        Assert.All(run.Contexts.car.GetEntities(CarMatcher.Car), car => Assert.Equal(0, car.timeScale.value));
+        Assert.Empty(run.Contexts.game.GetEntities(GameMatcher.Place));
+        Assert.Equal(GameState.Game, run.Contexts.game.gameState.state);
+    }
+
+    [Fact]
+    public void ASavedCooldownOfTheProposalHoldsTheStarsOfAPursuitBack()
+    {
+        using var run = StartInHangar(new TimeService().Timestamp() + 1000);
+        Assert.True(run.Contexts.proposal.pursuitStarsEntity.hasTimeRemaining);
+
+        var wave = StartPursuit(run);
+        DestroyCopsUntil(run, () => wave.isFinished);
+        run.Frames(2);
+
+        Assert.Equal(GameState.Result, run.Contexts.game.gameState.state);
+        Assert.Equal(0, run.Contexts.proposal.pursuitStarsEntity.integer.value);
+    }
+}
