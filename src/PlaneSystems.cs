@@ -86,6 +86,7 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new CheckFinishSystem(contexts, services));
                 systems.Add(new CreateEnergyBoostSystem(contexts));
                 systems.Add(new ScenarioSystems(contexts, services));
+                systems.Add(new TearDownScenarioSystem(contexts, services));
                 // The race is built after the scenario has set the number of cars.
                 systems.Add(new InitLocationSystem(contexts, services));
                 systems.Add(new InitCarsSystem(contexts, services));

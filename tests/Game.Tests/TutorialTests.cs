@@ -85,4 +85,19 @@ public class TutorialTests : IDisposable
         Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
         Assert.False(run.Contexts.game.hasTutorial);
     }
+
+    [Fact]
+    public void ATutorialRaceLeftUnfinishedLeavesNoScenarioToTheNextRace()
+    {
+        using var run = new GameRun();
+        FramesUntil(run, () => run.Contexts.game.gameState.state == GameState.Result);
+        run.Services.GameService.SetGameStateWithSwitchPlane(GameState.HangarMain);
+        run.Frames(1);
+        Assert.False(run.Contexts.scenario.hasScenarioDef);
+
+        foreach (var car in EngineLoop.Live<SlotCarLaunchedBehaviour>().ToList())
+            car.Launch();
+        FramesUntil(run, () => run.Contexts.game.isSession);
+        Assert.True(run.Contexts.scenario.hasTimeline);
+    }
 }
