@@ -2,9 +2,9 @@ using Entitas;
 using UnityEngine;
 
 /// <summary>
-/// The start, which the engine calls: Awake creates the contexts and services, loads the player's
-/// saved state into the unique meta entities and sets the first game state; Start builds the root
-/// systems and initializes them; each frame runs Execute then Cleanup.
+/// The start, which the engine calls: Awake creates the contexts and services and sets the first
+/// game state; Start builds the root systems, loads the player's saved state into the unique meta
+/// entities and initializes the systems; each frame runs Execute then Cleanup.
 /// </summary>
 public sealed class GameController : SingletonMonoBehaviour<GameController>
 {
@@ -28,8 +28,6 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
 
         contexts = Contexts.sharedInstance = new Contexts();
         services = Services.sharedInstance = new Services(contexts);
-
-        LoadPlayerState();
 
         // A first run starts in the tutorial's state until the tutorial is finished.
         contexts.game.ReplaceGameState(Data.Tutorial.CurrentTutorial != TutorialStepType.Finish ? Data.Tutorial.State : GameState.HangarMain);
@@ -74,7 +72,6 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new CreateBankCellsSystem(contexts, services))
             .Add(new InitShopButtonsSystem(contexts, services))
             .Add(new ReduceShopTimeSystem(contexts, services))
-            .Add(new ProposalSystems(contexts, services))
             .Add(new LocalNotificationSystems(contexts, services))
             .Add(new AnalyticsSystems(contexts, services))
             .Add(services.GameService.Plane)
@@ -83,6 +80,8 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new SoundSystems(contexts, services))
             .Add(new VibrationSystem(contexts, services))
             .Add(new ViewSystems(contexts, services))
+            // The proposals are shown or hidden on their views, made by the view systems.
+            .Add(new ProposalSystems(contexts, services))
             // The hangar's cards live as long as its slots and shells, whose creation they react
             // to; they come after the views, which the scroll filter and the slot sort need.
             .Add(new InitScrollCardsSystem(contexts, services))
@@ -98,6 +97,10 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new EventSystems(contexts))
             .Add(new ScenarioEventSystems(contexts))
             .Add(new VibrationEventSystems(contexts));
+
+        // The saved state is loaded once the systems exist, so they react to it as to any change
+        // (the proposals' activation reacts to the rank's integer being set).
+        LoadPlayerState();
 
         systems.Initialize();
 

@@ -86,7 +86,9 @@ public class PursuitTests
     {
         using var run = new GameRun();
         run.Frames(2);
-        var proposal = EngineLoop.Live<PursuitStarsProposalBehaviour>().Single().gameObject;
+        // A new player's rank is below the link from the start.
+        var proposal = run.Contexts.proposal.GetEntities(ProposalMatcher.PursuitStars).Single().view.value.Transform.gameObject;
+        Assert.False(proposal.activeSelf);
         var rank = run.Contexts.meta.rankEntity;
         var linkRank = Data.Rank.GetLeagueLinkForGameMode(GameMode.Pursuit).actualValue;
 
