@@ -1,33 +1,23 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class AnalyticsTests : IDisposable
 {
-    // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
-    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
-    const int TUTORIAL_FINISHED_STEP = 4;
     const string APPSFLYER_ID_EVENT = "LLFirebaseManager.LogEvent(\"appsflyer_id_did_fetch\", null)";
 
-    readonly TextWriter console = Console.Out;
-    readonly StringWriter log = new StringWriter();
-
-    public AnalyticsTests()
-    {
-        Console.SetOut(log);
-    }
+    readonly ConsoleLog log = new ConsoleLog();
 
     public void Dispose()
     {
-        Console.SetOut(console);
+        log.Dispose();
     }
 
     [Fact]
     public void ALeagueClaimAndARaceAreLoggedOnceEachAndTheDelayedEventAfterItsDelayOnlyOnce()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP), (CommonPrefsKeys.K_RANK, 60));
+        using var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, 60));
         run.Frames(1);
         EngineLoop.Live<HangarNavigationBehaviour>().Single().OpenLeague();
         run.Frames(2);
@@ -42,9 +32,9 @@ public class AnalyticsTests : IDisposable
 
         // The delayed event waits its 10 s (600 frames).
         run.Frames(585);
-        Assert.DoesNotContain(APPSFLYER_ID_EVENT, log.ToString());
+        Assert.DoesNotContain(APPSFLYER_ID_EVENT, log.Text);
         run.Frames(25);
-        Assert.Contains(APPSFLYER_ID_EVENT, log.ToString());
+        Assert.Contains(APPSFLYER_ID_EVENT, log.Text);
         run.Frames(1100);
 
         Assert.Equal(GameState.Result, run.Contexts.game.gameState.state);
@@ -61,15 +51,15 @@ public class AnalyticsTests : IDisposable
             "LLFirebaseManager.LogEvent(\"earn_ingame_currency\", {currency_type: Coin, currency_amount: " + coins + ", activity_type: MatchResult})",
             "LLFirebaseManager.SetUserProperty(\"matches_count\", \"1\")",
             "LLFirebaseManager.SetCurrentScreen(\"Result\", \"\")",
-        }, log.ToString().Split(Environment.NewLine).Where(line => line.StartsWith("LLFirebaseManager.") && !line.Contains("Consent") && !line.Contains("Initialize")));
+        }, log.Text.Split(Environment.NewLine).Where(line => line.StartsWith("LLFirebaseManager.") && !line.Contains("Consent") && !line.Contains("Initialize")));
         // Each analytics entity is destroyed once handed on.
         Assert.Empty(run.Contexts.analytics.GetEntities(AnalyticsMatcher.AnyOf(AnalyticsMatcher.FirebaseEvent,
             AnalyticsMatcher.DelayedEvent, AnalyticsMatcher.FirebaseScreen, AnalyticsMatcher.FirebaseUserProperty)));
 
         // The delayed event was remembered: the next start does not queue it again.
-        log.GetStringBuilder().Clear();
+        log.TakeLog();
         run.Restart();
         run.Frames(700);
-        Assert.DoesNotContain(APPSFLYER_ID_EVENT, log.ToString());
+        Assert.DoesNotContain(APPSFLYER_ID_EVENT, log.Text);
     }
 }

@@ -11,10 +11,7 @@ public class BotTests
     [Fact]
     public void BotsUseTheirCardsInARaceAndOnlyWithEnoughEnergy()
     {
-        using var run = new GameRun();
-        while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
-            _ = Data.Tutorial.NextTutorial;
-        run.Restart();
+        using var run = GameRun.InHangar();
         run.Frames(2);
         foreach (var car in EngineLoop.Live<SlotCarLaunchedBehaviour>().ToList())
             car.Launch();

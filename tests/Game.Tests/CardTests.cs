@@ -13,9 +13,7 @@ public class CardTests
     /// </summary>
     static GameRun Race(params CardType[] slotCards)
     {
-        var run = new GameRun();
-        while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
-            _ = Data.Tutorial.NextTutorial;
+        var run = GameRun.InHangar();
         foreach (var type in slotCards)
             Data.Cards.GetCardData(type).IncreaseQuantity();
         Data.Shells.SavedSlots = new List<ShellSlot>

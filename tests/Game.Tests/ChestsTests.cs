@@ -7,9 +7,6 @@ using Xunit;
 
 public class ChestsTests : IDisposable
 {
-    // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
-    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
-    const int TUTORIAL_FINISHED_STEP = 4;
     const string COUNT_RACE_KEY = "K_COUNT_RACE";
 
     /// <summary>
@@ -35,7 +32,7 @@ public class ChestsTests : IDisposable
     [Fact]
     public void ARaceChestIsClaimedIntoThePlayersChestsAndKeptAfterARestart()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        using var run = GameRun.InHangar();
         run.Frames(2);
         RaceToTheResult(run);
 
@@ -57,7 +54,7 @@ public class ChestsTests : IDisposable
     public void TheChestForVideoShowsTheNoVideoPopupAndOpensWhenTheAdIsWatched()
     {
         // The second race gives the last place a chest for video.
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP), (COUNT_RACE_KEY, 1));
+        using var run = GameRun.InHangar((COUNT_RACE_KEY, 1));
         run.Frames(2);
         RaceToTheResult(run);
         int coins = run.Contexts.meta.coinsEntity.integer.value;
@@ -86,7 +83,7 @@ public class ChestsTests : IDisposable
     [Fact]
     public void APlacesChestsFollowItsFirstRacesThenItsCycleWhoseTurnIsKeptAfterARestart()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        using var run = GameRun.InHangar();
         run.Frames(1);
         var firstRaces = Data.Chests.chestsGivePlaces.Single(give => give.place == 1).giveChests;
         var cycle = Data.Chests.chestsGivePlaceCycles.Single(give => give.placeCycle == 1).giveChestsCycle

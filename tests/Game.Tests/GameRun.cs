@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -12,6 +13,10 @@ using Xunit;
 /// </summary>
 public sealed class GameRun : IDisposable
 {
+    // The tutorial's saved step (TutorialData's key) at the race tutorial's Finish, its step 4 in Tutorial.json.
+    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
+    const int TUTORIAL_FINISHED_STEP = 4;
+
     readonly string prefsPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid() + ".json");
 
     public GameRun()
@@ -30,6 +35,13 @@ public sealed class GameRun : IDisposable
             PlayerPrefs.SetInt(key, value);
         Start();
     }
+
+    /// <summary>
+    /// A player past the race tutorial: starts in the main hangar, on saved data of its own that holds
+    /// the tutorial's step at its Finish and these ints.
+    /// </summary>
+    public static GameRun InHangar(params (string key, int value)[] savedInts) =>
+        new GameRun(savedInts.Prepend((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP)).ToArray());
 
     public Contexts Contexts => Contexts.sharedInstance;
 
@@ -70,5 +82,39 @@ public sealed class GameRun : IDisposable
         EngineLoop.Reset();
         Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", null);
         File.Delete(prefsPath);
+    }
+}
+
+/// <summary>
+/// What the game writes to the console, caught from the construction until Dispose puts the console back.
+/// </summary>
+public sealed class ConsoleLog : IDisposable
+{
+    readonly TextWriter console = Console.Out;
+    readonly StringWriter log = new StringWriter();
+
+    public ConsoleLog()
+    {
+        Console.SetOut(log);
+    }
+
+    /// <summary>
+    /// The text logged since the start or the last TakeLog.
+    /// </summary>
+    public string Text => log.ToString();
+
+    /// <summary>
+    /// The text so far, which is then cleared.
+    /// </summary>
+    public string TakeLog()
+    {
+        string text = log.ToString();
+        log.GetStringBuilder().Clear();
+        return text;
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
     }
 }

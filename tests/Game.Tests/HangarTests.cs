@@ -8,14 +8,12 @@ public class HangarTests : IAnyGameNotificationListener
     readonly Dictionary<GameNotificationType, int> badges = new Dictionary<GameNotificationType, int>();
 
     /// <summary>
-    /// A run started again once its saved tutorial is at the Finish step, so it starts in the
-    /// hangar, with 12 copies of each given card collected before.
+    /// A player past the race tutorial, in the hangar, started again once 12 copies of each given
+    /// card are collected.
     /// </summary>
     static GameRun HangarRun(params CardType[] collected)
     {
-        var run = new GameRun();
-        while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
-            _ = Data.Tutorial.NextTutorial;
+        var run = GameRun.InHangar();
         foreach (var type in collected)
             Data.Cards.GetCardData(type).IncreaseQuantity(12);
         run.Restart();

@@ -4,10 +4,6 @@ using Xunit;
 
 public class LeagueTests
 {
-    // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
-    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
-    const int TUTORIAL_FINISHED_STEP = 4;
-
     static LeagueLink Link(int actualValue) =>
         Data.Rank.leagueChain.SelectMany(league => league.links).Single(link => link.actualValue == actualValue);
 
@@ -20,7 +16,7 @@ public class LeagueTests
     [Fact]
     public void AReachedCoinsLinkIsClaimedOnceOnTheLeagueScreenAndStaysClaimed()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP), (CommonPrefsKeys.K_RANK, 60));
+        using var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, 60));
         run.Frames(1);
         Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
         Assert.Equal(1, Data.Rank.GetAchievedNotClaimedRewardsCount());
@@ -59,7 +55,7 @@ public class LeagueTests
     [Fact]
     public void EachRewardKindGivesItsRewardAndMarksItsLinkClaimed()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP), (CommonPrefsKeys.K_RANK, 320));
+        using var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, 320));
         run.Frames(1);
         run.Services.GameService.SetGameStateWithSwitchPlane(GameState.League);
         run.Frames(2);

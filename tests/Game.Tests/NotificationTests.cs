@@ -1,32 +1,14 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class NotificationTests : IDisposable
 {
-    // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
-    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
-    const int TUTORIAL_FINISHED_STEP = 4;
-
-    readonly TextWriter console = Console.Out;
-    readonly StringWriter log = new StringWriter();
-
-    public NotificationTests()
-    {
-        Console.SetOut(log);
-    }
+    readonly ConsoleLog log = new ConsoleLog();
 
     public void Dispose()
     {
-        Console.SetOut(console);
-    }
-
-    string TakeLog()
-    {
-        string text = log.ToString();
-        log.GetStringBuilder().Clear();
-        return text;
+        log.Dispose();
     }
 
     static void FocusLostAndBack(GameRun run)
@@ -40,24 +22,24 @@ public class NotificationTests : IDisposable
     [Fact]
     public void FocusReschedulesTheReminderUntilNotificationsAreTurnedOff()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        using var run = GameRun.InHangar();
         run.Frames(1);
-        Assert.Contains("LLNotificationManager.Init()", TakeLog());
+        Assert.Contains("LLNotificationManager.Init()", log.TakeLog());
 
         FocusLostAndBack(run);
-        Assert.Contains("LLNotificationManager.ScheduleNotification(1,", TakeLog());
+        Assert.Contains("LLNotificationManager.ScheduleNotification(1,", log.TakeLog());
 
         run.Contexts.meta.ReplaceNotification(false);
         run.Frames(1);
-        Assert.Contains("LLNotificationManager.CancelAllNotifications()", TakeLog());
+        Assert.Contains("LLNotificationManager.CancelAllNotifications()", log.TakeLog());
         FocusLostAndBack(run);
-        Assert.DoesNotContain("ScheduleNotification", TakeLog());
+        Assert.DoesNotContain("ScheduleNotification", log.TakeLog());
 
         // The setting is saved: the next start schedules nothing.
         run.Restart();
         run.Frames(1);
         FocusLostAndBack(run);
-        string restartLog = TakeLog();
+        string restartLog = log.TakeLog();
         Assert.Contains("LLNotificationManager.Init()", restartLog);
         Assert.DoesNotContain("ScheduleNotification", restartLog);
     }
@@ -65,17 +47,17 @@ public class NotificationTests : IDisposable
     [Fact]
     public void AChestsStateChangeReschedulesTheChestReminder()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        using var run = GameRun.InHangar();
         run.Frames(1);
         run.Services.ChestsService.AddChestToPlayer("league_reward");
         var chest = run.Contexts.meta.GetEntities(MetaMatcher.OpeningChest)[0];
         run.Frames(1);
-        TakeLog();
+        log.TakeLog();
 
         chest.AddTimeRemaining(600);
         chest.ReplaceChestHangarState(ChestSerialized.State.Unlocking);
         run.Frames(1);
-        string chestLog = TakeLog();
+        string chestLog = log.TakeLog();
         Assert.Contains("LLNotificationManager.CancelNotification(2)", chestLog);
         Assert.Contains("LLNotificationManager.ScheduleNotification(2, \"Chest unlocked!\", \"Your chest is ready to open.\", 600)", chestLog);
     }

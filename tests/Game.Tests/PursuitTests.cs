@@ -12,13 +12,13 @@ public class PursuitTests
     /// </summary>
     static GameRun StartInHangar(long starsUnlockTimestamp = 0)
     {
-        var run = new GameRun();
-        while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
-            _ = Data.Tutorial.NextTutorial;
-        run.Services.PrefsService.SetInt(CommonPrefsKeys.K_RANK, Data.Rank.GetLeagueLinkForGameMode(GameMode.Pursuit).actualValue);
+        var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, Data.Rank.GetLeagueLinkForGameMode(GameMode.Pursuit).actualValue));
+        // The proposal's cooldown is saved as a long, not an int: it goes into the running game, which then starts again.
         if (starsUnlockTimestamp > 0)
+        {
             run.Services.PrefsService.SetLong(K_STARS_UNLOCK_TIMESTAMP, starsUnlockTimestamp);
-        run.Restart();
+            run.Restart();
+        }
         run.Frames(2);
         return run;
     }

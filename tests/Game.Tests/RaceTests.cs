@@ -10,11 +10,7 @@ public class RaceTests
     /// </summary>
     static GameRun StartInHangar(int rank)
     {
-        var run = new GameRun();
-        while (Data.Tutorial.CurrentTutorial != TutorialStepType.Finish)
-            _ = Data.Tutorial.NextTutorial;
-        run.Services.PrefsService.SetInt(CommonPrefsKeys.K_RANK, rank);
-        run.Restart();
+        var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, rank));
         run.Frames(2);
         return run;
     }

@@ -13,9 +13,7 @@ public class ShopTests : IDisposable
     /// </summary>
     static GameRun StartInTheShop()
     {
-        var run = new GameRun();
-        PlayerPrefs.SetInt("tutorial_step_index", 4);
-        run.Restart();
+        var run = GameRun.InHangar();
         OpenShop(run);
         return run;
     }

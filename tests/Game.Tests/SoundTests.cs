@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -7,28 +6,11 @@ using Xunit;
 
 public class SoundTests : IDisposable
 {
-    // A saved tutorial step at the race tutorial's Finish: the game starts in the hangar.
-    const string TUTORIAL_STEP_INDEX_KEY = "tutorial_step_index";
-    const int TUTORIAL_FINISHED_STEP = 4;
-
-    readonly TextWriter console = Console.Out;
-    readonly StringWriter log = new StringWriter();
-
-    public SoundTests()
-    {
-        Console.SetOut(log);
-    }
+    readonly ConsoleLog log = new ConsoleLog();
 
     public void Dispose()
     {
-        Console.SetOut(console);
-    }
-
-    string TakeLog()
-    {
-        string text = log.ToString();
-        log.GetStringBuilder().Clear();
-        return text;
+        log.Dispose();
     }
 
     static SettingsBehaviour Settings => EngineLoop.Live<SettingsBehaviour>().Single();
@@ -47,13 +29,13 @@ public class SoundTests : IDisposable
     [Fact]
     public void ARacePlaysItsMusicAndCarSoundsAndMutedMusicStaysMutedAfterARestart()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        using var run = GameRun.InHangar();
         run.Frames(2);
-        Assert.Contains("AudioSource.Play(background_music_hangar)", TakeLog());
+        Assert.Contains("AudioSource.Play(background_music_hangar)", log.TakeLog());
 
         Settings.SwitchVibration();
         LaunchToTheStart(run);
-        string raceLog = TakeLog();
+        string raceLog = log.TakeLog();
         Assert.Contains("AudioSource.Stop(background_music_hangar)", raceLog);
         Assert.Contains("AudioSource.Play(background_music_ingame)", raceLog);
         Assert.Contains("AudioSource.Play(car_start)", raceLog);
@@ -67,31 +49,31 @@ public class SoundTests : IDisposable
 
         Settings.SwitchMusic();
         run.Frames(1);
-        Assert.Contains("AudioSource.mute = True (background_music_ingame)", TakeLog());
+        Assert.Contains("AudioSource.mute = True (background_music_ingame)", log.TakeLog());
 
         run.Restart();
         run.Frames(2);
-        Assert.Contains("AudioSource.mute = True (background_music_hangar)", TakeLog());
+        Assert.Contains("AudioSource.mute = True (background_music_hangar)", log.TakeLog());
     }
 
     [Fact]
     public void TheCountdownVibratesAndTheSoundsSettingMutesAllButTheMusic()
     {
-        using var run = new GameRun((TUTORIAL_STEP_INDEX_KEY, TUTORIAL_FINISHED_STEP));
+        using var run = GameRun.InHangar();
         run.Frames(2);
         LaunchToTheStart(run);
         // Three seconds and the go.
-        Assert.Equal(4, Regex.Matches(TakeLog(), Regex.Escape("Handheld.Vibrate()")).Count);
+        Assert.Equal(4, Regex.Matches(log.TakeLog(), Regex.Escape("Handheld.Vibrate()")).Count);
         Assert.Empty(run.Contexts.vibration.GetEntities(VibrationMatcher.TimeRemaining));
 
         Settings.SwitchSounds();
         run.Frames(1);
-        string muteLog = TakeLog();
+        string muteLog = log.TakeLog();
         Assert.Equal(Data.Cars.carsCount, Regex.Matches(muteLog, Regex.Escape("AudioSource.mute = True (car_drive)")).Count);
         Assert.DoesNotContain("background_music", muteLog);
 
         Settings.SwitchSounds();
         run.Frames(1);
-        Assert.Equal(Data.Cars.carsCount, Regex.Matches(TakeLog(), Regex.Escape("AudioSource.mute = False (car_drive)")).Count);
+        Assert.Equal(Data.Cars.carsCount, Regex.Matches(log.TakeLog(), Regex.Escape("AudioSource.mute = False (car_drive)")).Count);
     }
 }

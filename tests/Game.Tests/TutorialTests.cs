@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Entitas.Unity;
 using UnityEngine;
@@ -7,17 +6,11 @@ using Xunit;
 
 public class TutorialTests : IDisposable
 {
-    readonly TextWriter console = Console.Out;
-    readonly StringWriter log = new StringWriter();
-
-    public TutorialTests()
-    {
-        Console.SetOut(log);
-    }
+    readonly ConsoleLog log = new ConsoleLog();
 
     public void Dispose()
     {
-        Console.SetOut(console);
+        log.Dispose();
     }
 
     static void FramesUntil(GameRun run, Func<bool> done)
@@ -75,7 +68,7 @@ public class TutorialTests : IDisposable
         Assert.Equal(TutorialStepType.Finish, Data.Tutorial.CurrentTutorial);
         Assert.False(run.Contexts.scenario.hasScenarioDef);
         Assert.Equal(GameState.Game, game.gameState.state);
-        var events = log.ToString().Split(Environment.NewLine).Where(line => line.Contains("LogEvent(\"tutorial_"));
+        var events = log.Text.Split(Environment.NewLine).Where(line => line.Contains("LogEvent(\"tutorial_"));
         Assert.Equal(new[] { "start", "used_turbo", "used_rocket", "used_shield", "finish" }
             .Select(name => $"LLFirebaseManager.LogEvent(\"tutorial_1_{name}\", null)"), events);
 
