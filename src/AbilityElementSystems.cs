@@ -27,5 +27,7 @@ public sealed class AbilityElementSystems : Feature
         Add(new ReduceElementTimeSystem(contexts, services));
         Add(new ReduceBlinkTimeSystem(contexts, services));
         Add(new ReduceAbilityPreparationTimeSystem(contexts, services));
+        // After the element timer, so a shield whose time ran out leaves its car in the same frame.
+        Add(new EndAbsorbingShieldsSystem(contexts, services));
     }
 }

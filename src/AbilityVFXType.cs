@@ -3,8 +3,11 @@
 /// </summary>
 public enum AbilityVFXType
 {
+    AbsorbingShield,
     AbsorbingShieldDestroy,
     CarShadow,
+    Flamethrower,
+    HealingShield,
     HealingShieldDestroy,
     RocketAimEnemy,
     RocketAimPlayer,

@@ -57,6 +57,8 @@ public sealed class CarsMotionSystem : IInitializeSystem, IExecuteSystem, ITearD
             var carSpeed = worldSpeed * GetTimeScale(car) * (speedFactors.TryGetValue(car, out float factor) ? factor : 1);
             car.ReplaceRelativePosition(car.relativePosition.value + Vector3.right * (carSpeed - worldSpeed) * deltaTime);
             car.ReplacePosition(world.position.value + car.relativePosition.value);
+            // The body that abilities aim at and fire from goes with the car.
+            car.ReplaceBodyPosition(car.position.value);
         }
     }
 

@@ -134,4 +134,58 @@ public class CardTests
         Assert.Empty(run.Contexts.ability.GetEntities(AbilityMatcher.MineElement));
         Assert.DoesNotContain(run.Contexts.emitter.GetEntities(EmitterMatcher.Handler), emitter => emitter.handler.value == player);
     }
+
+    [Fact]
+    public void AnAbsorbingShieldSoaksDamageUntilItsAmountIsSpentAndAHealingShieldTurnsDamageIntoHealthUntilItsTimeEnds()
+    {
+        using var run = Race(CardType.AbsorbingShield, CardType.HealingShield);
+        var player = run.Contexts.car.playerEntity;
+        Tap(CardType.AbsorbingShield);
+        FramesUntil(run, () => player.isAbsorbingShield);
+        float health = player.carHealth.amount;
+
+        player.AddCarDamage(15);
+        run.Frames(1);
+        Assert.Equal(health, player.carHealth.amount);
+        player.AddCarDamage(10);
+        run.Frames(2);
+        Assert.Equal(health - 5, player.carHealth.amount);
+        Assert.False(player.isAbsorbingShield);
+        Assert.Empty(run.Contexts.ability.GetEntities(AbilityMatcher.AbsorbingShieldElement));
+
+        FramesUntil(run, () => player.carEnergy.amount >= 4);
+        Tap(CardType.HealingShield);
+        FramesUntil(run, () => player.hasHealingShield);
+        health = player.carHealth.amount;
+        player.AddCarDamage(10);
+        run.Frames(1);
+        Assert.Equal(health + 5, player.carHealth.amount);
+        // Healing level 1 lasts 4 s.
+        run.Frames(4 * 60);
+        Assert.False(player.hasHealingShield);
+        Assert.Empty(run.Contexts.ability.GetEntities(AbilityMatcher.HealingShieldElement));
+    }
+
+    [Fact]
+    public void AFlamethrowerBurnsFromTheGunEmitterForItsDurationAndRegenerationHealsTheCar()
+    {
+        using var run = Race(CardType.Flamethrower, CardType.Regeneration);
+        var player = run.Contexts.car.playerEntity;
+        Tap(CardType.Flamethrower);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.Flamethrower).Length > 0);
+        var flame = run.Contexts.ability.GetEntities(AbilityMatcher.Flamethrower).Single();
+        Assert.Equal(player, flame.handler.value);
+        Assert.Equal(player.carEmitters.value[EmitterType.Gun].view.value.Transform.GetChild(1), flame.parent.value);
+        // Flamethrower level 1 burns for 3 s.
+        run.Frames(3 * 60 + 2);
+        Assert.False(flame.isEnabled);
+
+        FramesUntil(run, () => player.carEnergy.amount >= 4);
+        player.AddCarDamage(30);
+        run.Frames(1);
+        float health = player.carHealth.amount;
+        Tap(CardType.Regeneration);
+        run.Frames(2 * 60);
+        Assert.True(player.carHealth.amount > health);
+    }
 }
