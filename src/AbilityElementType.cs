@@ -3,6 +3,7 @@
 /// </summary>
 public enum AbilityElementType
 {
+    Drone,
     ShockBullet,
     SmartRocket,
     Spikes

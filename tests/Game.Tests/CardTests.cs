@@ -188,4 +188,27 @@ public class CardTests
         run.Frames(2 * 60);
         Assert.True(player.carHealth.amount > health);
     }
+
+    [Fact]
+    public void ADroneLeavesTheGunAimsAtACarInReachFiresItsBulletsOverItsDurationAndThenHides()
+    {
+        using var run = Race(CardType.Drone);
+        var player = run.Contexts.car.playerEntity;
+        var bots = run.Contexts.car.GetEntities(CarMatcher.Bot);
+        Tap(CardType.Drone);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.DroneElement).Length > 0);
+        var drone = run.Contexts.ability.GetEntities(AbilityMatcher.DroneElement).Single();
+        Assert.Equal(player.carEmitters.value[EmitterType.Gun].view.value.Transform, drone.parent.value);
+        float health = bots.Sum(bot => bot.carHealth.amount);
+
+        FramesUntil(run, () => drone.hasDroneDuration);
+        Assert.Equal(GameController.Instance.Game, drone.parent.value);
+        run.Frames(2);
+        Assert.Contains(drone.target.value, bots);
+
+        // Drone level 1: 5 bullets of 2 over 5 s.
+        FramesUntil(run, () => drone.hasDroneHide);
+        Assert.Equal(health - 10, bots.Sum(bot => bot.carHealth.amount), 1);
+        FramesUntil(run, () => !drone.isEnabled);
+    }
 }

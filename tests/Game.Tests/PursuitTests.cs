@@ -1,3 +1,5 @@
+using Entitas.Unity;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -132,5 +134,28 @@ public class PursuitTests
 
         Assert.Equal(GameState.Result, run.Contexts.game.gameState.state);
         Assert.Equal(0, run.Contexts.proposal.pursuitStarsEntity.integer.value);
+    }
+
+    [Fact]
+    public void ACopDestroyedByTheBulletsOfThePlayersDroneScores()
+    {
+        using var run = StartInHangar();
+        Data.Cards.GetCardData(CardType.Drone).IncreaseQuantity();
+        Data.Shells.SavedSlots = new List<ShellSlot> { new ShellSlot { shell = Data.Shells.defaultShellData, abilities = new List<string> { Data.Cards.GetCardData(CardType.Drone).id } } };
+        run.Restart();
+        run.Frames(2);
+        var wave = StartPursuit(run);
+        run.Frames(200);
+        var cop = run.Contexts.car.GetEntities(CarMatcher.Car).Single(car => !car.isPlayer);
+        // Worn down to one bullet's damage, and on screen, as the engine's culling would tell once the cop is in view.
+        cop.ReplaceCarHealth(2, cop.carHealth.max);
+        cop.isOffscreen = false;
+
+        EngineLoop.Live<CardButtonBehaviour>().Single(view => ((CardEntity)view.gameObject.GetEntityLink().entity).card.type == CardType.Drone).UseCard();
+        for (int i = 0; i < 600 && wave.score.value == 0; i++)
+            run.Frames(1);
+        Assert.False(cop.isEnabled);
+        Assert.Equal(Data.Pursuit.waveDefs[0].killScore, wave.score.value);
+        Assert.Equal(1, run.Contexts.stats.copsDestroyedEntity.integer.value);
     }
 }
