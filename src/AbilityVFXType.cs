@@ -16,6 +16,7 @@ public enum AbilityVFXType
     Shield,
     ShieldDestroy,
     ShockHit,
+    ShockTarget,
     SmartRocketTrail,
     TurboFlame,
     TurboSlam,

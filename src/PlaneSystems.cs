@@ -89,7 +89,6 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 // The race is built after the scenario has set the number of cars.
                 systems.Add(new InitLocationSystem(contexts, services));
                 systems.Add(new InitCarsSystem(contexts, services));
-                systems.Add(new CarsMotionSystem(contexts, services));
                 systems.Add(new SendScenarioTutorialEventSystem(contexts, services));
                 systems.Add(new CarEnergySystems(contexts, services));
                 systems.Add(new ReduceCardCooldownSystem(contexts, services));
@@ -97,6 +96,9 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new CarPhysicsSystems(contexts, services));
                 systems.Add(new ChunkSystems(contexts, services));
                 systems.Add(new AbilityElementSystems(contexts, services));
+                // After the abilities, so a shock bullet that reached its target's place in a frame
+                // finds it there before the cars move on.
+                systems.Add(new CarsMotionSystem(contexts, services));
                 // After the elements' timers, so it sees a turbo flame flagged destroyed before
                 // the views' destroy system removes it in the same frame.
                 systems.Add(new TurboFinishAwaitSystem(contexts, services));

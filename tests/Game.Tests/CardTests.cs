@@ -211,4 +211,22 @@ public class CardTests
         Assert.Equal(health - 10, bots.Sum(bot => bot.carHealth.amount), 1);
         FramesUntil(run, () => !drone.isEnabled);
     }
+
+    [Fact]
+    public void AShockAimsAtACarDuringItsPreparationAndItsBulletSlowsThatCarDown()
+    {
+        using var run = Race(CardType.Shock);
+        var player = run.Contexts.car.playerEntity;
+        Tap(CardType.Shock);
+        run.Frames(2);
+        var shock = Abilities(run, player).Single();
+        Assert.True(shock.hasAbilityPreparation);
+        var target = shock.target.value;
+        Assert.True(target.hasBot);
+
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.ShockHitElement).Length > 0);
+        Assert.Equal(target, run.Contexts.ability.GetEntities(AbilityMatcher.ShockHitElement).Single().shockHitElement.target);
+        Assert.Contains(run.Contexts.motion.GetEntities(MotionMatcher.SpeedEffector), effector => effector.handler.value == target);
+        Assert.Empty(run.Contexts.ability.GetEntities(AbilityMatcher.ShockShot));
+    }
 }
