@@ -147,7 +147,7 @@ public class PursuitTests
         var wave = StartPursuit(run);
         run.Frames(200);
         var cop = run.Contexts.car.GetEntities(CarMatcher.Car).Single(car => !car.isPlayer);
-        // Worn down to one bullet's damage, and on screen, as the engine's culling would tell once the cop is in view.
+        // Worn down to one bullet's damage, and marked on screen, which nothing in the game does for a cop.
         cop.ReplaceCarHealth(2, cop.carHealth.max);
         cop.isOffscreen = false;
 
