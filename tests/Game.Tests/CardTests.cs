@@ -36,6 +36,16 @@ public class CardTests
         Assert.True(done());
     }
 
+    /// <summary>
+    /// The bots use no more cards, and the shields they have, which would block a hit, run out.
+    /// </summary>
+    static void StillBots(GameRun run)
+    {
+        foreach (var bot in run.Contexts.car.GetEntities(CarMatcher.Bot))
+            bot.ReplaceBotCooldown(1000);
+        FramesUntil(run, () => !run.Contexts.car.GetEntities(CarMatcher.Shield).Any());
+    }
+
     static CardEntity Card(GameRun run, CardType type) => run.Contexts.car.playerEntity.carCards.value[type];
 
     /// <summary>
@@ -195,6 +205,7 @@ public class CardTests
         using var run = Race(CardType.Drone);
         var player = run.Contexts.car.playerEntity;
         var bots = run.Contexts.car.GetEntities(CarMatcher.Bot);
+        StillBots(run);
         Tap(CardType.Drone);
         FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.DroneElement).Length > 0);
         var drone = run.Contexts.ability.GetEntities(AbilityMatcher.DroneElement).Single();
@@ -217,6 +228,7 @@ public class CardTests
     {
         using var run = Race(CardType.Shock);
         var player = run.Contexts.car.playerEntity;
+        StillBots(run);
         Tap(CardType.Shock);
         run.Frames(2);
         var shock = Abilities(run, player).Single();

@@ -150,6 +150,10 @@ public class PursuitTests
         // Worn down to one bullet's damage, and marked on screen, which nothing in the game does for a cop.
         cop.ReplaceCarHealth(2, cop.carHealth.max);
         cop.isOffscreen = false;
+        // Nor does it shield itself from the bullets.
+        cop.ReplaceBotCooldown(1000);
+        for (int i = 0; i < 600 && cop.hasShield; i++)
+            run.Frames(1);
 
         EngineLoop.Live<CardButtonBehaviour>().Single(view => ((CardEntity)view.gameObject.GetEntityLink().entity).card.type == CardType.Drone).UseCard();
         for (int i = 0; i < 600 && wave.score.value == 0; i++)
