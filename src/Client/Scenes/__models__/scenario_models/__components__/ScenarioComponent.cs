@@ -1,40 +1,6 @@
-using Entitas;
-
-using Entitas;
-using Entitas.CodeGeneration.Attributes;
-using Entitas.Unity;
 using System.Collections.Generic;
+using Entitas;
 using UnityEngine;
-using Sirenix.OdinInspector;
-using Sirenix.Serialization;
-using DG.Tweening;
-using UnityEngine.UI;
-using Client.Scenes.Scenario;
-using Client.Scenes.Scenario.Tutorial;
-using Client.Scenes.__models__.scenario_models.__services__;
-using Client.Scenes.Scenes.Abilities;
-using Client.Scenes.Scenes.Motion;
-using TMPro;
-using Client.Scenes.Scenario.Handle_Abilities.System;
-using Client.Scenes.Scenario.AccountBalance;
-using Client.Scenes.Scenario.OnScore.Systems;
-using Client.Scenes.Scenes.Game.GameStartSystems;
-using Client.Jalritro.Scenes.Match;
-using Client.Scenes.Scenes.Abilities.__collisions__.__systems__;
-using Client.Scenes.__models__.scenario_models.__services__;
-using Client.Scenes.Music;
-using Client.Scenes.__models__.scenario_models.__factories__;
-using Client.Scenes.Scenes.Motion_Effects.__factories__;
-using Client.Scenes.__models__.scenario_models.Systems.Play_Sounds;
-using Client.Scenes.__models__.scenario_models.Systems.Finish_Controllers;
-using Client.Scenes.Scenes.Game.__systems__;
-using Client.Scenes.__models__.scenario_models.Systems;
-using Client.Scenes.__models__.scenario_models.__factories__.__fabric__;
-using Client.Scenes.__models__.scenario_models.Systems.Resume;
-using Client.Scenes.__models__.scenario_models.Systems.Pause;
-
-namespace Client.Scenes.__models__.scenario_models.__components__ {
-	public interface ITimeRemainingEntity : IEntity {}
 
 	/// <summary>
 	/// Entity of the Scenario context. Each component gets a getter, a has-check and Add, Replace
@@ -634,4 +600,3 @@ namespace Client.Scenes.__models__.scenario_models.__components__ {
             }
         }
 	}
-}
