@@ -32,7 +32,7 @@ public sealed class DroneShootSystem : IExecuteSystem
             // A bullet leaves each time the elapsed time passes a multiple of the interval.
             if ((int)(elapsed / interval) > (int)((elapsed - dt) / interval) && drone.target.value != null)
             {
-                Shoot(drone, drone.target.value, info.damage);
+                Shoot(drone.target.value, info.damage);
             }
         }
 
@@ -42,11 +42,10 @@ public sealed class DroneShootSystem : IExecuteSystem
         }
     }
 
-    private void Shoot(AbilityEntity drone, CarEntity target, float damage)
+    private void Shoot(CarEntity target, float damage)
     {
         AbilityEntity bullet = abilityContext.CreateEntity();
         bullet.AddDroneBullet(null);
-        bullet.AddHandler(drone.handler.value);
         bullet.AddTarget(target);
 
         if (!target.hasShield && !target.hasFlashImmortality)

@@ -51,6 +51,6 @@ public sealed class EndAbsorbingShieldsSystem : IExecuteSystem
         }
 
         shield.isDestroyed = true;
-        return shield.handler.value.isEnabled && carsAbilityService.GetAbilityByCarHandler(shield.handler.value, type) == null;
+        return carsAbilityService.GetAbilityByCarHandler(shield.handler.value, type) == null;
     }
 }

@@ -20,7 +20,7 @@ public sealed class ShockTargetSystem : IExecuteSystem
 
     public void Execute()
     {
-        foreach (AbilityEntity shock in preparations.GetEntities())
+        foreach (AbilityEntity shock in preparations)
         {
             if (shock.ability.type != CardType.Shock)
             {
@@ -34,8 +34,7 @@ public sealed class ShockTargetSystem : IExecuteSystem
             }
 
             CarEntity target = shock.preparationShock.carSelector.GetCar();
-            // The marker's views (ShockTargetBehaviour, the target's ShockTargetParentBehaviour) hear of
-            // each new target once.
+            // The marker's view (ShockTargetBehaviour) hears of each new target once.
             if (target != null && (!shock.hasTarget || shock.target.value != target))
             {
                 shock.ReplaceTarget(target);
