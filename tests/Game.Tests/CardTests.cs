@@ -235,10 +235,28 @@ public class CardTests
         Assert.True(shock.hasAbilityPreparation);
         var target = shock.target.value;
         Assert.True(target.hasBot);
+        Assert.Equal(target.bodyRotationRoot.value, shock.parent.value);
 
         FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.ShockHitElement).Length > 0);
         Assert.Equal(target, run.Contexts.ability.GetEntities(AbilityMatcher.ShockHitElement).Single().shockHitElement.target);
         Assert.Contains(run.Contexts.motion.GetEntities(MotionMatcher.SpeedEffector), effector => effector.handler.value == target);
         Assert.Empty(run.Contexts.ability.GetEntities(AbilityMatcher.ShockShot));
+    }
+
+    [Fact]
+    public void ASmartRocketTakesTheCarAheadAsItsTargetMarksItAndFliesToIt()
+    {
+        using var run = Race(CardType.SmartRocket);
+        StillBots(run);
+        Tap(CardType.SmartRocket);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.AllOf(AbilityMatcher.SmartRocketElement, AbilityMatcher.Target)).Length > 0);
+        var rocket = run.Contexts.ability.GetEntities(AbilityMatcher.SmartRocketElement).Single();
+        var target = rocket.target.value;
+        Assert.Equal(run.Contexts.car.GetEntities(CarMatcher.Bot).Max(bot => bot.relativePosition.value.x), target.relativePosition.value.x);
+        Assert.Equal(target.bodyRotationRoot.value, run.Contexts.ability.GetEntities(AbilityMatcher.AbilityHandler).Single(marker => marker.abilityHandler.value == rocket).parent.value);
+
+        // Its 30 points take 29 frames, then it keeps at the car.
+        run.Frames(40);
+        Assert.True((rocket.position.value - target.bodyPosition.value).magnitude < 1);
     }
 }
