@@ -24,11 +24,12 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        var camera = new GameObject("Main Camera");
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
+        // The scene wakes at once, its objects in order: the GameController before the camera.
+        var scene = new GameObject("Scene");
+        scene.SetActive(false);
 
         var root = new GameObject("GameController");
+        root.transform.SetParent(scene.transform, false);
         var game = new GameObject("Game");
         game.transform.SetParent(root.transform, false);
         var uiRoot = new GameObject("UiRoot");
@@ -36,6 +37,8 @@ public static class Program
         var controller = root.AddComponent<GameController>();
         controller.Game = game.transform;
         controller.UiRoot = uiRoot.transform;
+        UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/MainCamera"), scene.transform);
+        scene.SetActive(true);
 
         int totalFrames = 0;
         foreach (var step in args.Length > 0 ? args : new[] { "600" })

@@ -130,10 +130,12 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
     void OnDestroy()
     {
         // Destroyed before its first frame, it has built no systems.
-        if (systems == null)
-            return;
+        if (systems != null)
+        {
+            systems.TearDown();
+            systems.DeactivateReactiveSystems();
+        }
 
-        systems.TearDown();
-        systems.DeactivateReactiveSystems();
+        services.CameraService.OnDestroy();
     }
 }

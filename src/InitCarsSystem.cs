@@ -59,6 +59,7 @@ public sealed class InitCarsSystem : IInitializeSystem, IExecuteSystem, ITearDow
 
         var player = CreateCar(Data.Cars.playerCarType, playerSlot, PLAYER_NAME, 0);
         player.isPlayer = true;
+        player.AddCameraTarget(new CameraMoveInfo());
         // The player's cards show in the race's card deck, where a tap uses them.
         foreach (var card in player.carCards.value.Values)
         {

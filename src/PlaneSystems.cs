@@ -94,6 +94,8 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new ReduceCardCooldownSystem(contexts, services));
                 systems.Add(new BotUseCardSystem(contexts, services));
                 systems.Add(new CarPhysicsSystems(contexts, services));
+                // Before the pieces, which are placed by the camera.
+                systems.Add(new CameraFollowSystem(contexts, services));
                 systems.Add(new ChunkSystems(contexts, services));
                 systems.Add(new AbilityElementSystems(contexts, services));
                 // After the abilities, so a shock bullet that reached its target's place in a frame

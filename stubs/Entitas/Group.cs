@@ -12,6 +12,8 @@ namespace Entitas {
 
         public event GroupChanged<TEntity> OnEntityAdded;
 
+        public event GroupChanged<TEntity> OnEntityRemoved;
+
         /// <summary>Raised when an entity enters the group (with the component that made it match).</summary>
         internal event GroupChanged<TEntity> Entered;
 
@@ -73,12 +75,14 @@ namespace Entitas {
                 }
             } else if (_entities.Remove(entity)) {
                 Left?.Invoke(this, entity, index, component);
+                OnEntityRemoved?.Invoke(this, entity, index, component);
             }
         }
 
         internal void HandleReplaced(TEntity entity, int index, IComponent previousComponent, IComponent newComponent) {
             if (_entities.Contains(entity)) {
                 Updated?.Invoke(this, entity, index, previousComponent, newComponent);
+                OnEntityRemoved?.Invoke(this, entity, index, previousComponent);
                 OnEntityAdded?.Invoke(this, entity, index, newComponent);
             }
         }

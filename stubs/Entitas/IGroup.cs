@@ -12,6 +12,10 @@ namespace Entitas {
         /// replaced on an entity that stays in it.</summary>
         event GroupChanged<TEntity> OnEntityAdded;
 
+        /// <summary>Raised when an entity leaves the group, and, before OnEntityAdded, when a component of
+        /// the matcher is replaced on an entity that stays in it.</summary>
+        event GroupChanged<TEntity> OnEntityRemoved;
+
         int count { get; }
 
         TEntity[] GetEntities();

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine: the engine's frame loop. NOT part of Unity's own API: this is the one public
 // class of the stand-in that the host (the example program) and the tests call to run frames, press keys and
 // send application events. Per frame (Step): Start for behaviours enabled before the frame, FixedUpdate at
-// Time.fixedDeltaTime steps of scaled time, Update, coroutines, LateUpdate, deferred Destroy, WaitForEndOfFrame.
+// Time.fixedDeltaTime steps of scaled time, Update, coroutines, LateUpdate, the culling groups, deferred Destroy,
+// WaitForEndOfFrame.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -52,6 +53,7 @@ namespace UnityEngine
                 Broadcast("Update");
                 Coroutines.Run(Coroutines.Phase.AfterUpdate);
                 Broadcast("LateUpdate");
+                CullingGroup.CullAll();
                 Lifecycle.FlushDestroyed();
                 Coroutines.Run(Coroutines.Phase.EndOfFrame);
                 Lifecycle.FlushDestroyed();

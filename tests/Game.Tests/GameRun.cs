@@ -52,10 +52,11 @@ public sealed class GameRun : IDisposable
     void Start()
     {
         EngineLoop.Reset();
-        var camera = new GameObject("Main Camera");
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
+        // The scene wakes at once, its objects in order: the GameController before the camera.
+        var scene = new GameObject("Scene");
+        scene.SetActive(false);
         var root = new GameObject("GameController");
+        root.transform.SetParent(scene.transform, false);
         var game = new GameObject("Game");
         game.transform.SetParent(root.transform, false);
         var uiRoot = new GameObject("UiRoot");
@@ -63,6 +64,8 @@ public sealed class GameRun : IDisposable
         Controller = root.AddComponent<GameController>();
         Controller.Game = game.transform;
         Controller.UiRoot = uiRoot.transform;
+        UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/MainCamera"), scene.transform);
+        scene.SetActive(true);
     }
 
     public void Frames(int count)

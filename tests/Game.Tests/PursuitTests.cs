@@ -147,9 +147,10 @@ public class PursuitTests
         var wave = StartPursuit(run);
         run.Frames(200);
         var cop = run.Contexts.car.GetEntities(CarMatcher.Car).Single(car => !car.isPlayer);
-        // Worn down to one bullet's damage, and marked on screen, which nothing in the game does for a cop.
+        // It came in from offscreen into the camera's view.
+        Assert.False(cop.isOffscreen);
+        // Worn down to one bullet's damage.
         cop.ReplaceCarHealth(2, cop.carHealth.max);
-        cop.isOffscreen = false;
         // Nor does it shield itself from the bullets.
         cop.ReplaceBotCooldown(1000);
         for (int i = 0; i < 600 && cop.hasShield; i++)
@@ -161,5 +162,26 @@ public class PursuitTests
         Assert.False(cop.isEnabled);
         Assert.Equal(Data.Pursuit.waveDefs[0].killScore, wave.score.value);
         Assert.Equal(1, run.Contexts.stats.copsDestroyedEntity.integer.value);
+    }
+
+    [Fact]
+    public void ACopComesIntoViewWithAVoiceAndOneLeftByItsWaveGoesOnceTheCameraNoLongerSeesIt()
+    {
+        using var run = StartInHangar();
+        var wave = StartPursuit(run);
+        run.Frames(200 + 60 * (int)Data.Pursuit.waveDefs[0].carsInterval);
+        var cops = run.Contexts.car.GetEntities(CarMatcher.Car).Where(car => !car.isPlayer).ToArray();
+        Assert.Equal(2, cops.Length);
+        Assert.All(cops, cop => Assert.False(cop.isCulled));
+        Assert.Single(run.Contexts.sound.GetEntities(SoundMatcher.VoiceCop));
+
+        // The wave's time runs out with its cops alive: they leave it, and one falls far behind.
+        wave.ReplaceTimeRemaining(0.01f);
+        run.Frames(2);
+        Assert.Equal(2, wave.waveNumber.value);
+        cops[0].ReplaceRelativePosition(Vector3.left * 200);
+        run.Frames(2);
+        Assert.False(cops[0].isEnabled);
+        Assert.True(cops[1].isEnabled);
     }
 }
