@@ -18,7 +18,7 @@ public sealed class CameraFollowSystem : IExecuteSystem
 
     public void Execute()
     {
-        if (!carContext.hasCameraTarget || !cameraContext.hasCamera)
+        if (!carContext.hasCameraTarget)
         {
             return;
         }

@@ -2,7 +2,7 @@
 // after LateUpdate (EngineLoop), each live group checks its first spheres (SetBoundingSphereCount) against the
 // view of its target camera, a perspective one looking along its transform's forward, and tells onStateChanged
 // of each sphere that came into view or went out of it. A sphere starts out of view; spheres past the count
-// are not checked and count as out of view.
+// are not checked.
 using System;
 using System.Collections.Generic;
 
@@ -24,9 +24,6 @@ namespace UnityEngine
     {
         public int index { get; internal set; }
         public bool isVisible { get; internal set; }
-        public bool wasVisible { get; internal set; }
-        public bool hasBecomeVisible { get { return isVisible && !wasVisible; } }
-        public bool hasBecomeInvisible { get { return !isVisible && wasVisible; } }
     }
 
     public class CullingGroup : IDisposable
@@ -60,10 +57,6 @@ namespace UnityEngine
 
         public void SetBoundingSphereCount(int count)
         {
-            for (int i = count; i < this.count; i++)
-            {
-                visible[i] = false;
-            }
             this.count = count;
         }
 
@@ -110,7 +103,7 @@ namespace UnityEngine
                 }
 
                 visible[i] = isVisible;
-                onStateChanged?.Invoke(new CullingGroupEvent { index = i, isVisible = isVisible, wasVisible = !isVisible });
+                onStateChanged?.Invoke(new CullingGroupEvent { index = i, isVisible = isVisible });
             }
         }
     }
