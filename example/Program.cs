@@ -11,7 +11,7 @@
 //   pause:true|false      the application is paused or resumed
 //   state                 print the game state, the player's currencies and rank, the selected hangar slot
 //                         and the player's cards, chests and popups, a race result's chest, and in a race
-//                         its cars, countdown, session and places
+//                         its cars, countdown, session and places, and each rocket's target and distance
 // Exits with 1 when the game threw an exception.
 using System;
 using System.Linq;
@@ -173,6 +173,12 @@ public static class Program
             Console.WriteLine($"car {car.name.value}{(car.isPlayer ? " (player)" : "")}: energy {car.carEnergy.amount:0.0}, " +
                 $"health {(car.hasCarHealth ? car.carHealth.amount.ToString("0") : "none")}, cards used [{string.Join(", ", used)}], effects [{string.Join(", ", effects)}]");
         }
+
+        // Each rocket and swarm rocket: its car, launched or homing, its target and its distance to it.
+        foreach (var rocket in contexts.ability.GetEntities(AbilityMatcher.AnyOf(AbilityMatcher.RocketElement, AbilityMatcher.RocketSwarmElement)))
+            Console.WriteLine($"{(rocket.hasRocketElement ? "rocket" : "swarm rocket")} of {rocket.handler.value.name.value}: " +
+                $"{(rocket.hasRocketLaunch || rocket.hasRocketSwarmLaunch ? "launching" : "homing")}, target " +
+                (rocket.hasTarget && rocket.hasPosition ? $"{rocket.target.value.name.value} at {(rocket.target.value.bodyPosition.value - rocket.position.value).magnitude:0.0}" : "none"));
 
         // The player's cards by their view's tap index, with their energy and cooldown.
         var hand = EngineLoop.Live<CardButtonBehaviour>()

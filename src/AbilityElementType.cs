@@ -4,6 +4,8 @@
 public enum AbilityElementType
 {
     Drone,
+    Rocket,
+    RocketSwarm,
     ShockBullet,
     SmartRocket,
     Spikes

@@ -2,13 +2,13 @@ using System.Collections.Generic;
 using Entitas;
 
 /// <summary>
-/// Clears rockets' target when it dies; unlaunched rockets are also destroyed.
+/// Clears rockets' and swarm rockets' target when it dies; unlaunched rockets are also destroyed.
 /// </summary>
 public sealed class DestroyRocketByTargetSystem : ReactiveSystem<CarEntity> {
     private readonly IGroup<AbilityEntity> rockets;
 
     public DestroyRocketByTargetSystem(Contexts contexts, Services services) : base(contexts.car) {
-        this.rockets = contexts.ability.GetGroup(AbilityMatcher.RocketElement);
+        this.rockets = contexts.ability.GetGroup(AbilityMatcher.AnyOf(AbilityMatcher.RocketElement, AbilityMatcher.RocketSwarmElement));
     }
 
     protected override ICollector<CarEntity> GetTrigger(IContext<CarEntity> context) {

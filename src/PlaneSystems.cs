@@ -112,7 +112,7 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new GameSystems(contexts, services));
 
                 // A destroyed car takes down what it handles: its abilities, their preparations,
-                // elements and emitters.
+                // elements and emitters; the rockets aimed at it lose their target.
                 systems.Add(new DestroyAbilityByHandlerSystem(contexts, services));
                 systems.Add(new DestroyAbilityPreparationByHandlerSystem(contexts, services));
                 systems.Add(new DestroyDroneBulletsSystem(contexts, services));
@@ -121,6 +121,7 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new DestroyFlamethrowerByHandlerSystem(contexts, services));
                 systems.Add(new DestroyMineElementByHandlerSystem(contexts, services));
                 systems.Add(new DestroyRegenerationByHandlerSystem(contexts, services));
+                systems.Add(new DestroyRocketByTargetSystem(contexts, services));
                 systems.Add(new DestroyHandledByAbilityEntitiesSystem(contexts, services));
                 systems.Add(new DestroyEmitterSystem(contexts, services));
                 systems.Add(new TearDownAbilitySystem(contexts, services));

@@ -259,4 +259,44 @@ public class CardTests
         run.Frames(40);
         Assert.True((rocket.position.value - target.bodyPosition.value).magnitude < 1);
     }
+
+    [Fact]
+    public void ARocketStartsAtTheGunAimsAtTheNearestCarAheadAndClosesOnItOnceLaunched()
+    {
+        using var run = Race();
+        var player = run.Contexts.car.playerEntity;
+        StillBots(run);
+        Tap(CardType.Rocket);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.AllOf(AbilityMatcher.RocketElement, AbilityMatcher.Position)).Length > 0);
+        var rocket = run.Contexts.ability.GetEntities(AbilityMatcher.RocketElement).Single();
+        Assert.Equal(player.carEmitters.value[EmitterType.Gun].view.value.Transform.GetChild(2).position, rocket.position.value);
+        Assert.True(rocket.hasRocketLaunch);
+        var target = rocket.target.value;
+        var ahead = run.Contexts.car.GetEntities(CarMatcher.Bot).Where(bot => bot.relativePosition.value.x > player.relativePosition.value.x);
+        Assert.Equal(ahead.Min(bot => bot.relativePosition.value.x), target.relativePosition.value.x);
+
+        FramesUntil(run, () => !rocket.hasRocketLaunch);
+        FramesUntil(run, () => (rocket.position.value - target.bodyPosition.value).magnitude < 1);
+    }
+
+    [Fact]
+    public void ASwarmRocketBurstsOutDuringItsLaunchThenClosesOnItsTargetAndGoesWithIt()
+    {
+        using var run = Race(CardType.RocketSwarm);
+        StillBots(run);
+        Tap(CardType.RocketSwarm);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.AllOf(AbilityMatcher.RocketSwarmElement, AbilityMatcher.Position)).Length > 0);
+        var rocket = run.Contexts.ability.GetEntities(AbilityMatcher.RocketSwarmElement).Single();
+        var start = rocket.position.value;
+        run.Frames(10);
+        Assert.True(rocket.hasRocketSwarmLaunch);
+        Assert.True(rocket.position.value.x > start.x && rocket.position.value.y > start.y);
+
+        FramesUntil(run, () => !rocket.hasRocketSwarmLaunch);
+        FramesUntil(run, () => (rocket.position.value - rocket.target.value.bodyPosition.value).magnitude < 1);
+        // The target destroyed, its swarm rocket goes too.
+        rocket.target.value.AddCarDamage(1000);
+        run.Frames(2);
+        Assert.False(rocket.isEnabled);
+    }
 }
