@@ -21,12 +21,13 @@ public class LeagueLinksCleanupSystem : ITearDownSystem
 
     public void TearDown()
     {
-        foreach(var entity in leagueLinks.GetEntities())
+        // Medals first: a medal's value view takes its listener off its link as it goes.
+        foreach (var entity in leagueMedals.GetEntities())
         {
             entity.isDestroyed = true;
         }
 
-        foreach (var entity in leagueMedals.GetEntities())
+        foreach(var entity in leagueLinks.GetEntities())
         {
             entity.isDestroyed = true;
         }

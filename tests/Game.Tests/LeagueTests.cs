@@ -1,4 +1,5 @@
 using System.Linq;
+using TMPro;
 using UnityEngine;
 using Xunit;
 
@@ -79,5 +80,30 @@ public class LeagueTests
         Assert.Equal(GameState.League, run.Contexts.game.gameState.state);
 
         Assert.All(new[] { 100, 200, 250, 300 }, value => Assert.True(Link(value).IsClaimed));
+    }
+
+    [Fact]
+    public void EachLinkShowsItsRewardAndMedalAndTheRankMarkerSitsOnTheLinkOfItsBand()
+    {
+        using var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, 160), ("league_link_claimed_150", 1));
+        run.Frames(1);
+        EngineLoop.Live<HangarNavigationBehaviour>().Single().OpenLeague();
+        run.Frames(2);
+
+        // Each link's view holds its reward (child 1) and its medal (child 2).
+        var links = EngineLoop.Live<LeagueLinkValueBehaviour>().ToList();
+        Assert.Equal(Data.Rank.leagueChain.Sum(league => league.links.Count), links.Count);
+        Assert.All(links, link => Assert.Equal(1, link.transform.GetChild(1).childCount));
+        Assert.All(links, link => Assert.Equal(1, link.transform.GetChild(2).childCount));
+
+        // Rank 160 lies in the band of the link at 200 (150 to 199).
+        var marker = EngineLoop.Live<LeagueLinkRankValueBehaviour>().Single();
+        var markerLink = run.Contexts.league.GetEntities(LeagueMatcher.LeagueLink)
+            .Single(entity => entity.view.value.Transform == marker.transform.parent.parent);
+        Assert.Equal(200, markerLink.leagueValue.actual);
+        Assert.Equal("160", marker.GetComponentInChildren<TextMeshProUGUI>().text);
+
+        // The claimed game mode shows its claimed mark (child 3).
+        Assert.True(EngineLoop.Live<LeagueLinkRewardClaimedMarkBehaviour>().Single().transform.GetChild(3).gameObject.activeSelf);
     }
 }
