@@ -159,6 +159,9 @@ public static class Program
                 $"{(contexts.stats.isCopsDestroyed && contexts.stats.copsDestroyedEntity.hasInteger ? contexts.stats.copsDestroyedEntity.integer.value : 0)}" +
                 $"{(game.hasKillstreak ? $", killstreak {game.killstreak.value}" : "")}");
 
+        // The announcers shown over the race.
+        Console.WriteLine("announcers: " + string.Join(", ", contexts.ui.GetEntities(UiMatcher.Announcer).Select(announcer => announcer.announcer.type)));
+
         // Each car's energy and health, the cards it has used (its abilities) and the effects on it.
         foreach (var car in cars)
         {

@@ -29,8 +29,10 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
         contexts = Contexts.sharedInstance = new Contexts();
         services = Services.sharedInstance = new Services(contexts);
 
-        // A first run starts in the tutorial's state until the tutorial is finished.
-        contexts.game.ReplaceGameState(Data.Tutorial.CurrentTutorial != TutorialStepType.Finish ? Data.Tutorial.State : GameState.HangarMain);
+        // A first run starts in the tutorial's state until the race tutorial is finished; the pursuit's
+        // tutorial, which keeps its saved step, runs in a pursuit.
+        contexts.game.ReplaceGameState(Data.Tutorial.CurrentTutorialType == TutorialType.Race
+            && Data.Tutorial.CurrentTutorial != TutorialStepType.Finish ? Data.Tutorial.State : GameState.HangarMain);
         // A race the game starts in is a default race; a launch from the hangar sets its own mode.
         if (PlaneSystems.PlaneOf(contexts.game.gameState.state) == GameState.Start)
             contexts.game.ReplaceGameMode(GameMode.Default);

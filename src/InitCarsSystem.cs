@@ -89,7 +89,7 @@ public sealed class InitCarsSystem : IInitializeSystem, IExecuteSystem, ITearDow
         var deltaTime = timeService.DeltaTime();
         foreach (var cop in pendingCops.GetEntities(pendingCopsBuffer))
         {
-            cop.ReplaceTimeRemaining(cop.timeRemaining.value - deltaTime);
+            cop.ReplaceTimeRemaining(cop.timeRemaining.value - deltaTime * (cop.hasTimeScale ? cop.timeScale.value : 1f));
             if (cop.timeRemaining.value > 0)
                 continue;
 

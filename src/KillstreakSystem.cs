@@ -8,12 +8,14 @@ public sealed class KillstreakSystem : ReactiveSystem<CarEntity>, ITearDownSyste
 {
     private readonly PursuitContext pursuitContext;
     private readonly GameContext gameContext;
+    private readonly AnnouncerService announcerService;
 
     public KillstreakSystem(Contexts contexts, Services services)
         : base(contexts.car)
     {
         pursuitContext = contexts.pursuit;
         gameContext = contexts.game;
+        announcerService = services.AnnouncerService;
     }
 
     protected override ICollector<CarEntity> GetTrigger(IContext<CarEntity> context)
@@ -38,6 +40,10 @@ public sealed class KillstreakSystem : ReactiveSystem<CarEntity>, ITearDownSyste
             // different timer.
             var duration = Data.Announcers.GetKillstreakDuration(gameContext.killstreak.value);
             gameContext.killstreakEntity.ReplaceTimeRemaining(duration);
+            // A streak with an announcer shows it, unless the delay after the last one still runs.
+            var announcerType = Data.Announcers.GetKillstreakAnnouncer(gameContext.killstreak.value);
+            if (announcerType != null)
+                announcerService.CreateAnnouncer(announcerType.Value, false);
         }
     }
 

@@ -134,6 +134,8 @@ public sealed class PlaneSystems : IExecuteSystem, ICleanupSystem, ITearDownSyst
                 systems.Add(new PursuitWaveStopSystem(contexts, services));
                 systems.Add(new PursuitWaveStopOnPlayerDestroySystem(contexts, services));
                 systems.Add(new PursuitEnergyBoostSystem(contexts, services));
+                // Before the pursuit tutorial, which starts when the Wanted announcer closes.
+                systems.Add(new AnnouncerTimeSystem(contexts, services));
                 systems.Add(new PursuitTutorialCreateSystem(contexts, services));
                 systems.Add(new PursuitTutorialRemoveSystem(contexts, services));
 

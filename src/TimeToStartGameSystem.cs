@@ -76,12 +76,14 @@ public sealed class TimeToStartGameSystem : IExecuteSystem, ITearDownSystem
 
         if ( timeToStartGameEntity.timeToStartGame.value <= 0 )
         {
-            // Pursuit starts without the go call and its stronger vibration.
+            // Pursuit starts without the go call and its stronger vibration: the Wanted call starts it.
             if ( gameContext.gameMode.value != GameMode.Pursuit )
             {
                 announcerService.CreateAnnouncer( AnnouncerType.Go, true );
                 vibrationService.CreateVibrationEntity( VibrationType.ImpactMedium );
             }
+            else
+                announcerService.CreateAnnouncer( AnnouncerType.Wanted, true );
 
             // Destroying the entity removes the component, which is the trigger StartGameSystem
             // waits for.

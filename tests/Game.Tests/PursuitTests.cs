@@ -8,13 +8,16 @@ public class PursuitTests
 {
     const string K_STARS_COUNT = "K_PROPOSAL_PURSUIT_STARS_COUNT";
     const string K_STARS_UNLOCK_TIMESTAMP = "K_PROPOSAL_PURSUIT_STARS_UNLOCK_TIMESTAMP";
+    const string K_PURSUIT_TUTORIAL_SHOWN = "K_PURSUIT_TUTORIAL_SHOWN";
 
     /// <summary>
-    /// A player past the tutorial, at the rank of the pursuit's league link, in the main hangar.
+    /// A player past the tutorial, at the rank of the pursuit's league link, in the main hangar; unless
+    /// told otherwise, one who has seen the pursuit's tutorial.
     /// </summary>
-    static GameRun StartInHangar(long starsUnlockTimestamp = 0)
+    static GameRun StartInHangar(long starsUnlockTimestamp = 0, bool pursuitTutorialShown = true)
     {
-        var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, Data.Rank.GetLeagueLinkForGameMode(GameMode.Pursuit).actualValue));
+        var run = GameRun.InHangar((CommonPrefsKeys.K_RANK, Data.Rank.GetLeagueLinkForGameMode(GameMode.Pursuit).actualValue),
+            (K_PURSUIT_TUTORIAL_SHOWN, pursuitTutorialShown ? 1 : 0));
         // The proposal's cooldown is saved as a long, not an int: it goes into the running game, which then starts again.
         if (starsUnlockTimestamp > 0)
         {
@@ -81,6 +84,38 @@ public class PursuitTests
         Assert.Equal(2, run.Contexts.proposal.pursuitStarsEntity.integer.value);
         Assert.Equal(2, PlayerPrefs.GetInt(K_STARS_COUNT, 0));
         Assert.Equal(0, run.Contexts.meta.coinsEntity.integer.value);
+    }
+
+    [Fact]
+    public void AFirstPursuitShowsItsTutorialOnceTheWantedAnnouncerClosesWithTheChaseFrozenUntilItsTap()
+    {
+        using var run = StartInHangar(pursuitTutorialShown: false);
+        var wave = StartPursuit(run);
+        Assert.Equal(AnnouncerType.Wanted, run.Contexts.ui.GetEntities(UiMatcher.Announcer).Single().announcer.type);
+        Assert.False(run.Contexts.game.hasTutorial);
+
+        run.Frames(60);
+        Assert.Empty(run.Contexts.ui.GetEntities(UiMatcher.Announcer));
+        Assert.Equal(TutorialStepType.UseCard, run.Contexts.game.tutorial.type);
+        // The chase stands still: the wave's time, and no cop comes.
+        var timeLeft = wave.timeRemaining.value;
+        run.Frames(300);
+        Assert.Equal(timeLeft, wave.timeRemaining.value);
+        Assert.Single(run.Contexts.car.GetEntities(CarMatcher.Car));
+
+        EngineLoop.Live<TutorialNextStepBehaviour>().First().NextTutorialStep();
+        run.Frames(200);
+        Assert.False(run.Contexts.game.hasTutorial);
+        Assert.True(wave.timeRemaining.value < timeLeft);
+        Assert.Equal(2, run.Contexts.car.GetEntities(CarMatcher.Car).Length);
+
+        // The next start is in the hangar, and its pursuit has no tutorial.
+        run.Restart();
+        run.Frames(2);
+        Assert.Equal(GameState.HangarMain, run.Contexts.game.gameState.state);
+        StartPursuit(run);
+        run.Frames(60);
+        Assert.False(run.Contexts.game.hasTutorial);
     }
 
     [Fact]
