@@ -79,15 +79,16 @@ public sealed class GameController : SingletonMonoBehaviour<GameController>
             .Add(new ShowRewardedVideoSystem(contexts, services))
             .Add(new SoundSystems(contexts, services))
             .Add(new VibrationSystem(contexts, services))
-            .Add(new ViewSystems(contexts, services))
-            // The proposals are shown or hidden on their views, made by the view systems.
-            .Add(new ProposalSystems(contexts, services))
             // The hangar's cards live as long as its slots and shells, whose creation they react
-            // to; they come after the views, which the scroll filter and the slot sort need.
+            // to; they get their views in the same frame, so their views hear their first values.
             .Add(new InitScrollCardsSystem(contexts, services))
             .Add(new InitScrollShellCardsSystem(contexts, services))
             .Add(new InitSlotCardsSystem(contexts, services))
             .Add(new InitSlotShellCardsSystem(contexts, services))
+            .Add(new ViewSystems(contexts, services))
+            // The proposals are shown or hidden on their views, made by the view systems.
+            .Add(new ProposalSystems(contexts, services))
+            // The scroll filter and the slot sort need the cards' views.
             .Add(new FilterScrollCardSystem(contexts, services))
             .Add(new FillEmptyCardSystem(contexts, services))
             .Add(new ScrollCandidateCardsSystem(contexts, services))

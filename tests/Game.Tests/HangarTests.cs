@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class HangarTests : IAnyGameNotificationListener
@@ -108,5 +109,32 @@ public class HangarTests : IAnyGameNotificationListener
         Assert.Equal(shells, slots.Select(slot => slot.slot.slot.shell.id));
         Assert.Equal(last.slot.index, run.Contexts.slot.selectedEntity.slot.index);
         Assert.Equal(new[] { "mine" }, run.Contexts.slot.selectedEntity.slot.slot.abilities);
+    }
+
+    [Fact]
+    public void AUseCandidateOfAFullSlotIsCancelledOnTheFadeAndAnotherCardCanThenBeUsed()
+    {
+        using var run = HangarRun(CardType.Mine, CardType.Drone, CardType.Spikes);
+        run.Frames(2);
+        var screen = (Component)run.Contexts.ui.screenEntity.view.value;
+        View<HangarNavigationBehaviour>(run.Contexts.ui.screenEntity).OpenCards();
+        run.Frames(1);
+        View<HangarCardButtonBehaviour>(ScrollCard(run, CardType.Mine)).Use();
+        run.Frames(2);
+        var drone = ScrollCard(run, CardType.Drone);
+        View<HangarCardButtonBehaviour>(drone).Use();
+        run.Frames(2);
+        var unselect = screen.GetComponentInChildren<UnselectBehaviour>();
+        Assert.True(unselect.GetComponent<Button>().enabled);
+
+        unselect.RemoveUseCandidate();
+        run.Frames(1);
+        Assert.Null(screen.GetComponentInChildren<UnselectBehaviour>());
+        Assert.False(drone.isUseCandidate);
+
+        var spikes = ScrollCard(run, CardType.Spikes);
+        View<HangarCardButtonBehaviour>(spikes).Use();
+        run.Frames(2);
+        Assert.Same(spikes, run.Contexts.card.useCandidateEntity);
     }
 }
