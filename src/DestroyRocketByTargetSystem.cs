@@ -24,8 +24,9 @@ public sealed class DestroyRocketByTargetSystem : ReactiveSystem<CarEntity> {
             foreach (AbilityEntity d in rockets) {
                 if (d.hasTarget && d.target.value == s) {
                     d.RemoveTarget();
-                    // Rockets already launched keep flying without a target.
-                    if (!d.hasRocketLaunch)
+                    // Rockets already launched stop homing where they are; those still in their
+                    // launch, which would take up the target at its end, go.
+                    if (d.hasRocketLaunch || d.hasRocketSwarmLaunch)
                         d.isDestroyed = true;
                 }
             }

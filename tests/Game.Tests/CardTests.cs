@@ -280,7 +280,7 @@ public class CardTests
     }
 
     [Fact]
-    public void ASwarmRocketBurstsOutDuringItsLaunchThenClosesOnItsTargetAndGoesWithIt()
+    public void ASwarmRocketBurstsOutDuringItsLaunchThenClosesOnItsTargetAndStopsWhenItIsDestroyed()
     {
         using var run = Race(CardType.RocketSwarm);
         StillBots(run);
@@ -294,9 +294,26 @@ public class CardTests
 
         FramesUntil(run, () => !rocket.hasRocketSwarmLaunch);
         FramesUntil(run, () => (rocket.position.value - rocket.target.value.bodyPosition.value).magnitude < 1);
-        // The target destroyed, its swarm rocket goes too.
+        // Its target destroyed, a homing rocket stops where it is.
+        rocket.target.value.AddCarDamage(1000);
+        run.Frames(2);
+        var end = rocket.position.value;
+        run.Frames(10);
+        Assert.False(rocket.hasTarget);
+        Assert.Equal(end, rocket.position.value);
+    }
+
+    [Fact]
+    public void ARocketWhoseTargetIsDestroyedDuringItsLaunchGoes()
+    {
+        using var run = Race();
+        StillBots(run);
+        Tap(CardType.Rocket);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.RocketElement).Length > 0);
+        var rocket = run.Contexts.ability.GetEntities(AbilityMatcher.RocketElement).Single();
         rocket.target.value.AddCarDamage(1000);
         run.Frames(2);
         Assert.False(rocket.isEnabled);
+        run.Frames(90);
     }
 }
