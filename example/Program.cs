@@ -179,7 +179,7 @@ public static class Program
 
         // Each rocket and swarm rocket: its car, launched or homing, its target and its distance to it.
         foreach (var rocket in contexts.ability.GetEntities(AbilityMatcher.AnyOf(AbilityMatcher.RocketElement, AbilityMatcher.RocketSwarmElement)))
-            Console.WriteLine($"{(rocket.hasRocketElement ? "rocket" : "swarm rocket")} of {rocket.handler.value.name.value}: " +
+            Console.WriteLine($"{(rocket.hasRocketElement ? "rocket" : "swarm rocket")} of {(rocket.handler.value.hasName ? rocket.handler.value.name.value : "a car destroyed")}: " +
                 $"{(rocket.hasRocketLaunch || rocket.hasRocketSwarmLaunch ? "launching" : "homing")}, target " +
                 (rocket.hasTarget && rocket.hasPosition ? $"{rocket.target.value.name.value} at {(rocket.target.value.bodyPosition.value - rocket.position.value).magnitude:0.0}" : "none"));
 
