@@ -32,7 +32,7 @@ public class CarIdleVfxBehaviour : MonoBehaviour
     {
         foreach (var vfxDef in vfxDefs)
         {
-            string path = "Prefabs/" + Data.Assets.carVfx[vfxDef.type];
+            string path = Data.Assets.carVfx[vfxDef.type];
             GameObject asset = Resources.Load<GameObject>(path);
             GameObject instance = PoolManager.Instance.PoolForObject(asset).Pop();
 

@@ -22,7 +22,7 @@ public class CarShadowsBehaviour : MonoBehaviour, IEventListener, IAnySessionLis
         sessionListener = Contexts.sharedInstance.game.CreateEntity();
         sessionListener.AddAnySessionListener(this);
 
-        string path = $"Prefabs/{Data.Assets.abilityVFX[AbilityVFXType.CarShadow]}";
+        string path = Data.Assets.abilityVFX[AbilityVFXType.CarShadow];
         GameObject asset = Resources.Load<GameObject>(path);
         carShadow = Instantiate(asset, carShadowRoot);
         carShadow.transform.localPosition = Vector3.zero;

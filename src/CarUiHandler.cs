@@ -15,7 +15,7 @@ public class CarUiHandler : MonoBehaviour, IEventListener
 
     public void CreateListeners(IEntity entity)
     {
-        var sample = Resources.Load<CarUiBehaviour>($"Prefabs/{Data.Assets.carUi}");
+        var sample = Resources.Load<CarUiBehaviour>(Data.Assets.carUi);
 
         uiBehaviour = Instantiate(sample, uiParent);
         // Local transform is reset so the panel sits exactly at uiParent whatever offset the

@@ -165,7 +165,7 @@ public class SlotCarLaunchedBehaviour : MonoBehaviour, IEventListener, IAnyLaunc
         // copy.
         if (trackEntry.Animation == carDisappear.Animation && wheelDustVfx == null)
         {
-            GameObject prefab = Resources.Load<GameObject>($"{"Prefabs/"}{Data.Assets.carVfx[CarVfxType.HangarWheelDust]}");
+            GameObject prefab = Resources.Load<GameObject>(Data.Assets.carVfx[CarVfxType.HangarWheelDust]);
             wheelDustVfx = PoolManager.Instance.PoolForObject(prefab).Pop();
 
             wheelDustVfx.transform.SetParent(wheelDustVfxRoot, false);
