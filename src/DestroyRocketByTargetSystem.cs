@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using Entitas;
 
 /// <summary>
-/// Clears rockets' and swarm rockets' target when it dies; unlaunched rockets are also destroyed.
+/// Clears rockets' and swarm rockets' target when it dies; those still in their launch are also
+/// destroyed.
 /// </summary>
 public sealed class DestroyRocketByTargetSystem : ReactiveSystem<CarEntity> {
     private readonly IGroup<AbilityEntity> rockets;
