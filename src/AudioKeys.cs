@@ -285,7 +285,7 @@ public static class AudioKeys
 
                 public const string UI_SCREENS_HANGAR_REPLACE_ABILITY = "ui_screens_hangar_replace_ability";
 
-                public const string UI_SCREENS_HANGAR_REPLACE_SHELL = "ui_screens_hangar_replace_ability";
+                public const string UI_SCREENS_HANGAR_REPLACE_SHELL = "ui_screens_hangar_replace_shell";
 
                 public const string UI_SCREENS_HANGAR_ABILITY_BUTTON_USE = "ui_screens_hangar_ability_button_use";
 
