@@ -64,7 +64,7 @@ public class BotConditions
         foreach (var car in carsWithPosition)
         {
             // Cars of the owner's group are allies. A car with no group is always an enemy.
-            if (car.hasGroup && ownerCar.hasGroup && car.group.value == ownerCar.group.value)
+            if (car == ownerCar || car.hasGroup && ownerCar.hasGroup && car.group.value == ownerCar.group.value)
             {
                 continue;
             }
@@ -73,9 +73,12 @@ public class BotConditions
             {
                 doEnemyElapsingShieldsExist |= !watchesForEnemyElapsingShield
                     || car.shield.time <= enemyElapsingShieldTimeRemaining;
-                // Only the first enemy found with a shield is judged. Any later enemies are not
+                // Stops at the first enemy whose shield qualifies. Otherwise later enemies are
                 // checked.
-                break;
+                if (doEnemyElapsingShieldsExist)
+                {
+                    break;
+                }
             }
             else if (car.isAbsorbingShield)
             {
@@ -83,7 +86,10 @@ public class BotConditions
                 // the car, not from a car component.
                 doEnemyElapsingShieldsExist |= !watchesForEnemyElapsingShield
                     || Services.sharedInstance.CarsAbilityService.GetAbilityByCarHandler(car, CardType.AbsorbingShield).timeRemaining.value <= enemyElapsingShieldTimeRemaining;
-                break;
+                if (doEnemyElapsingShieldsExist)
+                {
+                    break;
+                }
             }
         }
 
