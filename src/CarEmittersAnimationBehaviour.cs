@@ -91,8 +91,8 @@ public class CarEmittersAnimationBehaviour : SerializedMonoBehaviour, IEventList
             if (c.card.type != CardType.None &&
                 Data.Cards.GetCardData(c.card.type).emitterType == emitterType)
             {
-                if ((c.hasSlotHandler && c.slotHandler.handler == carEntity.slotHandler.handler) 
-                || (c.hasShellHandler && c.shellHandler.handler.hasSlotHandler && c.shellHandler.handler.slotHandler.handler == carEntity.slotHandler.handler))
+                if (carEntity.hasSlotHandler && ((c.hasSlotHandler && c.slotHandler.handler == carEntity.slotHandler.handler) 
+                || (c.hasShellHandler && c.shellHandler.handler.hasSlotHandler && c.shellHandler.handler.slotHandler.handler == carEntity.slotHandler.handler)))
                 {
                     foundEntity = c;
                     break;
