@@ -85,7 +85,7 @@ public class CarRotationControlBehaviour : MonoBehaviour, ICarPhysicsControlView
             return forceRotationCar;
         }
 
-        if (currentDegrees > currentDegrees + offsetAngleRange)
+        if (currentDegrees > angleFlippedBack + offsetAngleRange)
         {
             currentDegrees = 360f - currentDegrees;
         }
