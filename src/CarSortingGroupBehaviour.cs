@@ -23,6 +23,10 @@ public sealed class CarSortingGroupBehaviour : MonoBehaviour, IEventListener, IC
 
     public void DestroyListeners()
     {
+        if (carEntity != null)
+        {
+            carEntity.RemoveCarSortingOrderListener(this);
+        }
     }
 
 
