@@ -52,6 +52,9 @@ public class CardButtonBehaviour : MonoBehaviour, IEventListener, IAnyCarEnergyL
 
     public void DestroyListeners()
     {
+        if (cardEntity.isEnabled)
+            cardEntity.RemoveCardCooldownRemovedListener(this);
+
         carListener.Destroy();
         gameListener.Destroy();
     }
