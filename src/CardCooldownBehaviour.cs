@@ -118,7 +118,7 @@ public class CardCooldownBehaviour : MonoBehaviour, IEventListener, IAnyCarEnerg
 
         // Strictly less than the cost: at equal energy the card is not greyed, unlike the button,
         // which needs more than the cost.
-        IsGrayscale = cardEntity.hasCardCooldown == false && amount < cardEntity.energy.value;
+        IsGrayscale = cardEntity.hasCardCooldown || amount < cardEntity.energy.value;
     }
 
     public void OnCardCooldown(CardEntity card, float time)
