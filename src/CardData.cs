@@ -100,10 +100,10 @@ public sealed class CardData : SerializedScriptableObject {
     public void TryUpgrade(Action onSuccess = null) {
         // Cost is read before the subtraction, so both uses see the same level's entry. Example:
         // 12 cards, cost 10, leaves 2 and raises the level by one.
-        if (Quantity >= LevelQuantity) {
+        if (Level < MaxLevel && Quantity >= LevelQuantity) {
             Quantity -= LevelQuantity;
-            // At MaxLevel the clamp keeps the level unchanged, but the cards are still spent and
-            // onSuccess still fires.
+            // At MaxLevel no upgrade happens, so no cards are spent and onSuccess does not
+            // fire.
             Level++;
             onSuccess?.Invoke();
         }

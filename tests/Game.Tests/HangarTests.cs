@@ -58,7 +58,7 @@ public class HangarTests : IAnyGameNotificationListener
     }
 
     [Fact]
-    public void AnUpgradeSpendsTheCopiesOfTheLevelOnlyWhenThereAreEnough()
+    public void AnUpgradeSpendsTheCopiesOfTheLevelOnlyWhenThereAreEnoughAndNoneAtTheLastLevel()
     {
         using var run = HangarRun(CardType.Turbo);
         run.Frames(2);
@@ -73,6 +73,11 @@ public class HangarTests : IAnyGameNotificationListener
         Assert.Equal((2, 2), (Data.Cards.GetCardData(CardType.Turbo).Level, Data.Cards.GetCardData(CardType.Turbo).Quantity));
         Assert.Equal((1, 0), (rocket.level.value, rocket.quantity.value));
         Assert.Equal((1, 0), (Data.Cards.GetCardData(CardType.Rocket).Level, Data.Cards.GetCardData(CardType.Rocket).Quantity));
+
+        // At the last level, enough copies are kept.
+        Data.Cards.GetCardData(CardType.Turbo).IncreaseQuantity(20);
+        View<HangarCardButtonBehaviour>(turbo).Upgrade();
+        Assert.Equal((2, 22), (Data.Cards.GetCardData(CardType.Turbo).Level, Data.Cards.GetCardData(CardType.Turbo).Quantity));
     }
 
     [Fact]
