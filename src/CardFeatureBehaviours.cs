@@ -21,6 +21,7 @@ public class CardFeatureIconBehaviour : MonoBehaviour, IEventListener, IAnyCardF
 
     public void DestroyListeners()
     {
+        cardEntity.RemoveAnyCardFeatureListener(this, true);
     }
 
     public void OnAnyCardFeature(CardEntity entity, CardFeatureInfo info, CardEntity handler)
@@ -50,6 +51,7 @@ public class CardFeatureNameBehaviour : MonoBehaviour, IEventListener, IAnyCardF
 
     public void DestroyListeners()
     {
+        cardEntity.RemoveAnyCardFeatureListener(this, true);
     }
 
     public void OnAnyCardFeature(CardEntity entity, CardFeatureInfo info, CardEntity handler)
@@ -96,7 +98,7 @@ public class CardFeatureNextValueBehaviour : SerializedMonoBehaviour, IEventList
         // Levels count from 1, so values[level - 1] is the current level; level 2 reads index 1 as
         // current and index 2 as next.
         CardFeatureValue current = info.values[entity.level.value - 1];
-        CardFeatureValue next = info.values[entity.level.value];
+        CardFeatureValue next = info.values[Mathf.Clamp(entity.level.value, 0, info.values.Count - 1)];
 
         bool isEqualToCurrent = current.quantity.Equals(next.quantity) && current.value.Equals(next.value);
         CardQuantityState state = value < maxValue ? CardQuantityState.Regular : CardQuantityState.Upgrade;
