@@ -3,6 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Background, text and font styling for one chest slot.
 /// </summary>
+[System.Serializable]
 public struct ChestSlotVisual
 {
     [Header("Background")]
