@@ -25,7 +25,7 @@ public sealed class CleanupPopupShellCardsSystem : ReactiveSystem<UiEntity>
     protected override bool Filter(UiEntity entity)
     {
         // Skips entities that had the components added back before this system ran.
-        return !entity.hasPopup && !entity.hasShellHandler;
+        return !(entity.hasPopup && entity.hasShellHandler);
     }
 
     protected override void Execute(List<UiEntity> entities)
