@@ -60,11 +60,11 @@ public sealed class DroneTargetCarSelector : ICarSelector
         {
             // The front gap is measured with forwardCarOffset taken off. With the drone at 10, a
             // front car at 14, an offset of 3 and a back car at 8, the front diff is 7 and the
-            // back diff is 2, so frontCar is chosen. On a tie the back car wins.
+            // back diff is 2, so backCar is chosen. On a tie the back car wins.
             var xDiffFront = Mathf.Abs(drone.relativePosition.value.x - frontCar.relativePosition.value.x - forwardOffset);
             var xDiffBack = Mathf.Abs(drone.relativePosition.value.x - backCar.relativePosition.value.x);
 
-            return xDiffFront > xDiffBack ? frontCar : backCar;
+            return xDiffFront < xDiffBack ? frontCar : backCar;
         }
 
         return frontCar ?? backCar;

@@ -216,6 +216,13 @@ public class CardTests
         Assert.Equal(GameController.Instance.Game, drone.parent.value);
         run.Frames(2);
         Assert.Contains(drone.target.value, bots);
+        // A bot 4 ahead is 6 off (the drone's place is 2 ahead of a car in front), one 3 behind is 3
+        // off: the nearer, behind, is taken.
+        var x = drone.relativePosition.value.x;
+        bots[0].ReplaceRelativePosition(Vector3.right * (x + 4));
+        bots[1].ReplaceRelativePosition(Vector3.right * (x - 3));
+        bots[2].ReplaceRelativePosition(Vector3.right * (x + 50));
+        Assert.Equal(bots[1], drone.targetSelector.value.GetCar());
 
         // Drone level 1: 5 bullets of 2 over 5 s.
         FramesUntil(run, () => drone.hasDroneHide);
