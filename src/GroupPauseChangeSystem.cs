@@ -26,26 +26,28 @@ public class GroupPauseChangeSystem : ReactiveSystem<SoundEntity>
 
     protected override void Execute(List<SoundEntity> entities)
     {
-        // Only the first collected entity is handled, so a second pause change in the same frame
-        // is ignored.
-        var soundEntity = entities[0];
-        if (soundEntity.soundCategory.value == SoundCategoryType.Music)
+        // Every collected entity is handled, so several pause changes in the same frame
+        // all reach their sounds.
+        foreach (var soundEntity in entities)
         {
-            foreach (var soundEntity1 in music)
+            if (soundEntity.soundCategory.value == SoundCategoryType.Music)
             {
-                soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Pause);
+                foreach (var soundEntity1 in music)
+                {
+                    soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Pause);
+                }
             }
-        }
-        else
-        {
-            foreach (var soundEntity1 in sounds)
+            else
             {
-                // Same category rule as mute: Sound reaches all sounds, and any other category
-                // reaches only its own.
-                if (soundEntity.soundCategory.value != SoundCategoryType.Sound &&
-                    soundEntity.soundCategory.value != soundEntity1.soundCategory.value)
-                    continue;
-                soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Pause);
+                foreach (var soundEntity1 in sounds)
+                {
+                    // Same category rule as mute: Sound reaches all sounds, and any other category
+                    // reaches only its own.
+                    if (soundEntity.soundCategory.value != SoundCategoryType.Sound &&
+                        soundEntity.soundCategory.value != soundEntity1.soundCategory.value)
+                        continue;
+                    soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Pause);
+                }
             }
         }
     }
