@@ -28,28 +28,30 @@ public class GroupStopChangeSystem : ReactiveSystem<SoundEntity>
 
     protected override void Execute(List<SoundEntity> entities)
     {
-        // Only the first collected group is handled each frame.
-        var soundEntity = entities[0];
-        if (soundEntity.soundCategory.value == SoundCategoryType.Music)
+        // Every collected group is handled each frame.
+        foreach (var soundEntity in entities)
         {
-            foreach (var soundEntity1 in music)
+            if (soundEntity.soundCategory.value == SoundCategoryType.Music)
             {
-                soundEntity1.isSoundStop = soundEntity.isSoundStop;
+                foreach (var soundEntity1 in music)
+                {
+                    soundEntity1.isSoundStop = soundEntity.isSoundStop;
+                }
             }
-        }
-        else
-        {
-            foreach (var soundEntity1 in sounds)
+            else
             {
-                if (soundEntity.soundCategory.value != SoundCategoryType.Sound &&
-                    soundEntity.soundCategory.value != soundEntity1.soundCategory.value)
-                    continue;
-                soundEntity1.isSoundStop = soundEntity.isSoundStop;
+                foreach (var soundEntity1 in sounds)
+                {
+                    if (soundEntity.soundCategory.value != SoundCategoryType.Sound &&
+                        soundEntity.soundCategory.value != soundEntity1.soundCategory.value)
+                        continue;
+                    soundEntity1.isSoundStop = soundEntity.isSoundStop;
+                }
             }
-        }
 
-        // Cleared so the group can be stopped again later; a removal does not fire the Added
-        // trigger.
-        soundEntity.isSoundStop = false;
+            // Cleared so the group can be stopped again later; a removal does not fire the Added
+            // trigger.
+            soundEntity.isSoundStop = false;
+        }
     }
 }
