@@ -59,7 +59,10 @@ public class PursuitGameScreenBehaviour : MonoBehaviour, IEventListener, IPursui
     {
         // Unhooks from the earlier dark announcer, so only the latest one is followed.
         if (activeDarkAnnouncer != null)
+        {
             activeDarkAnnouncer.OnDestroyEntity -= ActiveDarkAnnouncer_OnDestroyEntity;
+            activeDarkAnnouncer = null;
+        }
 
         if (entity.isDark)
         {
