@@ -45,7 +45,7 @@ public sealed class RocketSwarmTargetBehaviour : MonoBehaviour, IEventListener, 
     public void OnRocketSwarmLaunchRemoved(AbilityEntity rocket)
     {
         // Events for other rockets are ignored.
-        if (rocketSwarmEntity != rocket)
+        if (rocketSwarmEntity != rocket || !rocketSwarmEntity.hasTarget)
         {
             return;
         }
