@@ -41,6 +41,10 @@ public sealed class RocketTargetBehaviour : MonoBehaviour, IEventListener, IRock
 
     public void OnRocketLaunchRemoved(AbilityEntity entity)
     {
+        if (!entity.hasTarget)
+        {
+            return;
+        }
         targetCar = entity.target.value;
         // Ramps speed from its current value to 20 over 2 s. On a fresh component that value
         // starts at 0.
