@@ -21,6 +21,14 @@ public class CardsEmptyScrollViewBehaviour : MonoBehaviour, IEventListener, IEmp
 
     public void DestroyListeners()
     {
+        if (screenEntity == null)
+        {
+            return;
+        }
+
+        screenEntity.RemoveEmptyCardsScrollListener(this);
+        screenEntity.RemoveEmptyCardsScrollRemovedListener(this);
+        screenEntity = null;
     }
 
     public void OnEmptyCardsScroll(UiEntity entity)
@@ -54,6 +62,14 @@ public class ShellsEmptyScrollViewBehaviour : MonoBehaviour, IEventListener, IEm
 
     public void DestroyListeners()
     {
+        if (screenEntity == null)
+        {
+            return;
+        }
+
+        screenEntity.RemoveEmptyShellsScrollListener(this);
+        screenEntity.RemoveEmptyShellsScrollRemovedListener(this);
+        screenEntity = null;
     }
 
     public void OnEmptyShellsScroll(UiEntity entity)
