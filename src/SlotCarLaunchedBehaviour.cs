@@ -163,7 +163,7 @@ public class SlotCarLaunchedBehaviour : MonoBehaviour, IEventListener, IAnyLaunc
     {
         // Spawns the dust once, when the disappear clip starts; the null check stops a second
         // copy.
-        if (trackEntry.Animation == carDisappear.Animation && wheelDustVfx == null)
+        if (carDisappear != null && trackEntry.Animation == carDisappear.Animation && wheelDustVfx == null)
         {
             GameObject prefab = Resources.Load<GameObject>(Data.Assets.carVfx[CarVfxType.HangarWheelDust]);
             wheelDustVfx = PoolManager.Instance.PoolForObject(prefab).Pop();
