@@ -44,8 +44,7 @@ public class SoundBehaviour : MonoBehaviour, IEventListener, IGroupSoundUpdateLi
 
     public void OnGroupSoundUpdate(SoundEntity entity, GroupSoundUpdateComponent.Type type)
     {
-        // Can be null. The Mute and Pause cases check for null, but the Volume case only checks
-        // hasSoundTargetGroup before reading the group volume.
+        // Can be null. Every case checks for null before reading from the group.
         var parentEntity = entity.soundTargetGroup.group;
 
         switch (type)
@@ -76,7 +75,7 @@ public class SoundBehaviour : MonoBehaviour, IEventListener, IGroupSoundUpdateLi
                 break;
             case GroupSoundUpdateComponent.Type.Volume:
                 // Group volume scales the entity volume, for example 0.5 × 0.8 = 0.4.
-                audioSource.volume = !entity.hasSoundTargetGroup 
+                audioSource.volume = !entity.hasSoundTargetGroup || parentEntity == null
                     ? entity.soundVolume.value 
                     : entity.soundVolume.value * parentEntity.soundVolume.value;
                 break;
@@ -119,7 +118,7 @@ public class SoundBehaviour : MonoBehaviour, IEventListener, IGroupSoundUpdateLi
         // so a pause is not mistaken for the sound having ended.
         if (soundEntity.isSoundPlaying != audioSource.isPlaying && 
             !soundEntity.isSoundPause && 
-            !soundEntity.soundTargetGroup.group.isSoundPause)
+            soundEntity.soundTargetGroup.group?.isSoundPause != true)
         {
             soundEntity.isSoundPlaying = audioSource.isPlaying;
         }
