@@ -10,6 +10,7 @@ public sealed class TurboSlamBehaviour : MonoBehaviour, IEventListener, IAnyTurb
 
     CarEntity carEntity;
     AbilityEntity turboSlamListener;
+    AbilityEntity turboSlam;
 
     public void CreateListeners(IEntity entity)
     {
@@ -29,14 +30,19 @@ public sealed class TurboSlamBehaviour : MonoBehaviour, IEventListener, IAnyTurb
         // Only a slam handled by this car turns the colliders on.
         if (entity.handler.value == carEntity)
         {
+            turboSlam = entity;
             collidersRoot.SetActive(true);
         }
     }
 
     public void OnAnyTurboSlamElementRemoved(AbilityEntity entity)
     {
-        // Any slam removal turns the colliders off, whoever owns that slam.
-        collidersRoot.SetActive(false);
+        // Only the removal of this car's own slam turns the colliders off; a slam that has gone
+        // no longer holds its handler.
+        if (entity == turboSlam)
+        {
+            collidersRoot.SetActive(false);
+        }
     }
 
     void Awake()

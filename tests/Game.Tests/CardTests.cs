@@ -82,6 +82,23 @@ public class CardTests
     }
 
     [Fact]
+    public void ATurboSlamSpeedsTheCarUpWithItsRamCollidersOnUntilItEnds()
+    {
+        using var run = Race(CardType.TurboSlam);
+        var player = run.Contexts.car.playerEntity;
+        Func<bool> ramCollidersOn = () => ((Component)player.view.value).GetComponentsInChildren<Transform>().Any(child => child.name == "TurboSlamColliders");
+        Assert.False(ramCollidersOn());
+
+        Tap(CardType.TurboSlam);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.TurboSlamElement).Length > 0);
+        Assert.True(ramCollidersOn());
+        Assert.Single(run.Contexts.motion.GetEntities(MotionMatcher.SpeedEffector), effector => effector.handler.value == player && effector.card.type == CardType.TurboSlam);
+        FramesUntil(run, () => run.Contexts.ability.GetEntities(AbilityMatcher.TurboSlamElement).Length == 0);
+        run.Frames(1);
+        Assert.False(ramCollidersOn());
+    }
+
+    [Fact]
     public void AMineTapStartsTheCooldownAndTheGunEmitterPlacesTheMineAndTapsDuringTheCooldownDoNothing()
     {
         using var run = Race(CardType.Mine);
