@@ -32,24 +32,26 @@ public class GroupVolumeChangeSystem : ReactiveSystem<SoundEntity>
 
     protected override void Execute(List<SoundEntity> entities)
     {
-        // Only the first collected group is handled, so other groups changed in the same frame
-        // wait for another change.
-        var soundEntity = entities[0];
-        if (soundEntity.soundCategory.value == SoundCategoryType.Music)
+        // Every collected group is handled, so groups changed in the same frame all reach their
+        // sounds.
+        foreach (var soundEntity in entities)
         {
-            foreach (var soundEntity1 in music)
+            if (soundEntity.soundCategory.value == SoundCategoryType.Music)
             {
-                soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Volume);
+                foreach (var soundEntity1 in music)
+                {
+                    soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Volume);
+                }
             }
-        }
-        else
-        {
-            foreach (var soundEntity1 in sounds)
+            else
             {
-                if (soundEntity.soundCategory.value != SoundCategoryType.Sound &&
-                    soundEntity.soundCategory.value != soundEntity1.soundCategory.value)
-                    continue;
-                soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Volume);
+                foreach (var soundEntity1 in sounds)
+                {
+                    if (soundEntity.soundCategory.value != SoundCategoryType.Sound &&
+                        soundEntity.soundCategory.value != soundEntity1.soundCategory.value)
+                        continue;
+                    soundEntity1.ReplaceGroupSoundUpdate(GroupSoundUpdateComponent.Type.Volume);
+                }
             }
         }
     }
