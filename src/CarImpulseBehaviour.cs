@@ -18,12 +18,10 @@ public sealed class CarImpulseBehaviour : MonoBehaviour, IEventListener, ICarImp
         carEntity.AddCarTorqueListener(this);
     }
 
-    /// <summary>
-    /// Left empty, so the impulse and torque listeners stay on the car entity.
-    /// </summary>
     public void DestroyListeners()
     {
-        
+        carEntity.RemoveCarImpulseListener(this);
+        carEntity.RemoveCarTorqueListener(this);
     }
 
     public void OnCarImpulse(CarEntity entity, Vector2 value)

@@ -22,6 +22,7 @@ public sealed class RocketSwarmDamageBehaviour : MonoBehaviour, IEventListener, 
 
     public void DestroyListeners()
     {
+        rocketSwarmEntity.RemoveAutoTriggerListener(this);
     }
 
     void OnEnable()

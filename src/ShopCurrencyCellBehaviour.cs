@@ -23,6 +23,7 @@ public sealed class ShopCurrencyCellBehaviour : MonoBehaviour, IEventListener, I
 
     public void DestroyListeners()
     {
+        shopEntity.RemoveShopPriceListener(this);
     }
 
     public void OnShopPrice(ShopEntity entity, string value)

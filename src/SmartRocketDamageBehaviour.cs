@@ -22,6 +22,7 @@ public sealed class SmartRocketDamageBehaviour : MonoBehaviour, IEventListener, 
 
     public void DestroyListeners()
     {
+        smartRocketEntity.RemoveAutoTriggerListener(this);
     }
 
     void OnEnable()

@@ -40,7 +40,21 @@ public class SoundBehaviour : MonoBehaviour, IEventListener, IGroupSoundUpdateLi
         audioSource.loop = soundEntity.isSoundLooping;
     }
 
-    public void DestroyListeners() { }
+    public void DestroyListeners()
+    {
+        soundEntity.RemoveGroupSoundUpdateListener(this);
+        soundEntity.RemoveSoundVolumeListener(this);
+        soundEntity.RemoveSoundMutedListener(this);
+        soundEntity.RemoveSoundMutedRemovedListener(this);
+        soundEntity.RemoveSoundPitchListener(this);
+        soundEntity.RemoveSoundLoopingListener(this);
+        soundEntity.RemoveSoundLoopingRemovedListener(this);
+        soundEntity.RemoveSoundPauseListener(this);
+        soundEntity.RemoveSoundPauseRemovedListener(this);
+        soundEntity.RemoveSoundPlayListener(this);
+        soundEntity.RemoveSoundStopListener(this);
+        soundEntity.RemoveSoundDelayRemovedListener(this);
+    }
 
     public void OnGroupSoundUpdate(SoundEntity entity, GroupSoundUpdateComponent.Type type)
     {
