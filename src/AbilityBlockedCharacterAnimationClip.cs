@@ -23,7 +23,7 @@ public class AbilityBlockedCharacterAnimationClip : BaseCharacterAnimationClip, 
     public void OnAnyAbilityResult(AbilityEntity entity, AbilityResultComponent.Type value)
     {
         // Only Blocked results whose handler is this car count.
-        if (!entity.hasHandler || !((object)characterCar).Equals(entity.handler.value) || value != AbilityResultComponent.Type.Blocked)
+        if (!entity.hasHandler || !characterCar.Equals(entity.handler.value) || value != AbilityResultComponent.Type.Blocked)
         {
             return;
         }

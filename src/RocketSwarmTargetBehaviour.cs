@@ -66,7 +66,7 @@ public sealed class RocketSwarmTargetBehaviour : MonoBehaviour, IEventListener, 
         // Per-frame headings below use world positions.
         Vector3 directionVector = (motionService.GetRelativePositionFromWorldPosition(targetCar.bodyPosition.value) - rocketSwarmEntity.relativePosition.value).normalized;
         float angle = Mathf.Atan2(directionVector.y, directionVector.x) * Mathf.Rad2Deg - 90f;
-        followTweener = (Tweener)transform.DORotate(Vector3.forward * angle, rotateTime).SetAutoKill(false);
+        followTweener = transform.DORotate(Vector3.forward * angle, rotateTime).SetAutoKill(false);
     }
 
     public void OnAnyTargetRemoved(AbilityEntity entity)

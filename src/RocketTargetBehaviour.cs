@@ -66,7 +66,7 @@ public sealed class RocketTargetBehaviour : MonoBehaviour, IEventListener, IRock
         // For example, a target straight to the right gives 0 - 90 = -90.
         float angle = Mathf.Atan2(directionVector.y, directionVector.x) * Mathf.Rad2Deg - 90f;
         // Auto-kill is off so this one tweener can be retargeted every frame with ChangeEndValue.
-        followTweener = (Tweener)transform.DORotate(Vector3.forward * angle, rotateTime).SetAutoKill(false);
+        followTweener = transform.DORotate(Vector3.forward * angle, rotateTime).SetAutoKill(false);
     }
 
     public void OnAnyTargetRemoved(AbilityEntity entity)

@@ -29,7 +29,7 @@ public class ShockTargetParentBehaviour : MonoBehaviour, IEventListener, IAbilit
     public void OnAnyTarget(AbilityEntity entity, CarEntity target)
     {
         // Only targets equal to this car are handled.
-        if(!((object)carEntity).Equals(target))
+        if(!carEntity.Equals(target))
         {
             return;
         }

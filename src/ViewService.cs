@@ -58,7 +58,7 @@ public sealed class ViewService : IViewService
         if (!viewEntity.hasView)
             return;
 
-        var parent = ((IParentEntity)entity).parent;
+        var parent = entity.parent;
         viewEntity.view.value.SetParent(parent.value, parent.worldPositionStays);
     }
 
