@@ -23,10 +23,7 @@ public sealed class CarSortingGroupBehaviour : MonoBehaviour, IEventListener, IC
 
     public void DestroyListeners()
     {
-        if (carEntity != null)
-        {
-            carEntity.RemoveCarSortingOrderListener(this);
-        }
+        carEntity.RemoveCarSortingOrderListener(this);
     }
 
 

@@ -52,8 +52,7 @@ public class CardButtonBehaviour : MonoBehaviour, IEventListener, IAnyCarEnergyL
 
     public void DestroyListeners()
     {
-        if (cardEntity.isEnabled)
-            cardEntity.RemoveCardCooldownRemovedListener(this);
+        cardEntity.RemoveCardCooldownRemovedListener(this);
 
         carListener.Destroy();
         gameListener.Destroy();

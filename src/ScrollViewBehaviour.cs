@@ -21,14 +21,8 @@ public class CardsEmptyScrollViewBehaviour : MonoBehaviour, IEventListener, IEmp
 
     public void DestroyListeners()
     {
-        if (screenEntity == null)
-        {
-            return;
-        }
-
         screenEntity.RemoveEmptyCardsScrollListener(this);
         screenEntity.RemoveEmptyCardsScrollRemovedListener(this);
-        screenEntity = null;
     }
 
     public void OnEmptyCardsScroll(UiEntity entity)
@@ -62,14 +56,8 @@ public class ShellsEmptyScrollViewBehaviour : MonoBehaviour, IEventListener, IEm
 
     public void DestroyListeners()
     {
-        if (screenEntity == null)
-        {
-            return;
-        }
-
         screenEntity.RemoveEmptyShellsScrollListener(this);
         screenEntity.RemoveEmptyShellsScrollRemovedListener(this);
-        screenEntity = null;
     }
 
     public void OnEmptyShellsScroll(UiEntity entity)
