@@ -30,10 +30,10 @@ public class FinishVfxHandler : MonoBehaviour
     void OnEnable()
     {
         // If the player already has a result with place 1 when enabled, the fires spawn at once.
-        // Otherwise it waits for the group to gain an entity. Unlike the event path, this branch
-        // does not check the race result type.
+        // Otherwise it waits for the group to gain an entity.
         if (playerFinishDataGroup.count > 0 &&
-            playerFinishDataGroup.GetSingleEntity().place.value == 1)
+            playerFinishDataGroup.GetSingleEntity().place.value == 1 &&
+            playerFinishDataGroup.GetSingleEntity().raceResult.type != RaceResultType.AllBotsDestroyed)
         {
             foreach (var vfxPathWithRoot in finishFires)
             {

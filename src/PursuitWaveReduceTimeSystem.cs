@@ -36,10 +36,8 @@ public sealed class PursuitWaveReduceTimeSystem : IExecuteSystem
             // replacement adds it back fresh.
             pursuitContext.waveEntity.RemoveTimeRemaining();
             int waveNumber = pursuitContext.waveEntity.waveNumber.value;
+            pursuitContext.waveEntity.ReplaceScore(pursuitContext.waveEntity.score.value + Data.Pursuit.waveDefs[waveNumber - 1].waveScore);
             if (waveNumber < Data.Bot.GetMaxBotWave()) {
-                // Unlike clearing all cops, surviving the last wave by timeout awards no wave
-                // score.
-                pursuitContext.waveEntity.ReplaceScore(pursuitContext.waveEntity.score.value + Data.Pursuit.waveDefs[waveNumber - 1].waveScore);
                 pursuitContext.waveEntity.ReplaceWaveNumber(waveNumber + 1);
             } else {
                 pursuitContext.waveEntity.isFinished = true;

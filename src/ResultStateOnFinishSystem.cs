@@ -62,10 +62,9 @@ public sealed class ResultStateOnFinishSystem : ReactiveSystem<GameEntity>
                 {
                     soundService.PlaySound("ui_gameresult_first_place");
                     // Fades the music to 0 over the given duration so the result sound stands out.
-                    // Places from 3 on keep the music.
                     soundService.ChangeSoundVolume(soundService.MusicEntity, 0f, 2f);
                 }                    
-                else if (playerEntity.place.value == 2)
+                else
                 {
                     soundService.PlaySound("ui_gameresult_not_first_place");
                     soundService.ChangeSoundVolume(soundService.MusicEntity, 0f, 2f);

@@ -40,6 +40,7 @@ public class ResultRulesTests
         Finish(run, Data.Cars.carsCount, GameMode.Default);
         Assert.Equal(0, meta.rankEntity.integer.value);
         Assert.True(meta.coinsEntity.integer.value > coinsAfterWin);
+        Assert.Contains(run.Contexts.sound.GetEntities(SoundMatcher.Asset), sound => sound.asset.name == Data.SoundsData.GetSoundPathByKey("ui_gameresult_not_first_place").path);
         Assert.Equal(GameState.Result, run.Contexts.game.gameState.state);
     }
 }
