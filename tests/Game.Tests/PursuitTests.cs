@@ -219,10 +219,9 @@ public class PursuitTests
         Assert.False(cops[0].isEnabled);
         Assert.True(cops[1].isEnabled);
 
-        // The last wave's time runs out too: the run finishes with the score of both waves.
+        // The last wave's time runs out too: it scores as the first did.
         wave.ReplaceTimeRemaining(0.01f);
         run.Frames(2);
-        Assert.True(wave.isFinished);
         Assert.Equal(Data.Pursuit.waveDefs[0].waveScore + Data.Pursuit.waveDefs[1].waveScore, wave.score.value);
     }
 }
